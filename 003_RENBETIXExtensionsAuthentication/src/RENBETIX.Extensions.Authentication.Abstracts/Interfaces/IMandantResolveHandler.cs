@@ -1,0 +1,9 @@
+using System;
+
+namespace RENBETIX.Extensions.Authentication.Abstracts.Interfaces
+{
+    public interface IMandantResolveHandler
+    {
+        Guid? Resolve(string mandantToken);
+    }
+}

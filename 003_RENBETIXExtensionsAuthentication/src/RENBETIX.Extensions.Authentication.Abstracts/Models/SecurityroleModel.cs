@@ -1,0 +1,8 @@
+namespace RENBETIX.Extensions.Authentication.Abstracts.Models
+{
+    public  class SecurityroleModel
+    {
+        public string SecurityRoleToken { get; set; }
+        public string ServiceToken { get; set; }
+    }
+}

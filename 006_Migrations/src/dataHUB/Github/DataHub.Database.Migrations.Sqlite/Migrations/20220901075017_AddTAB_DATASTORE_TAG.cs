@@ -1,0 +1,143 @@
+using System;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore;
+using DataHub.Database.DBContext;
+
+namespace DataHub.Database.Migrations.Sqlite.Migrations
+{
+    [DbContext(typeof(DataHubDBContext))]
+    [Migration("20220901075017_AddTAB_DATASTORE_TAG")]
+    public class AddTAB_DATASTORE_TAG : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropIndex(
+                name: "I_TAB_DATASTORE_SENDED",
+                table: "TAB_DataStore");
+
+            migrationBuilder.AlterDatabase(
+                collation: "Latin1_General_CI_AS");
+
+            migrationBuilder.AddColumn<string>(
+                name: "TAG",
+                table: "TAB_DataStore",
+                type: "TEXT",
+                maxLength: 500,
+                unicode: false,
+                nullable: true);
+
+            migrationBuilder.CreateIndex(
+                name: "I_TAB_DATASTORE_MANDANTTOKEN_TYPE_IDENTITY_SENDED",
+                table: "TAB_DataStore",
+                columns: new[] { "TYPE", "MANDANTTOKEN", "IDENTITYTOKEN", "SENDED" });
+
+            migrationBuilder.CreateIndex(
+                name: "I_TAB_DATASTORE_MANDANTTOKEN_TYPE_SENDED",
+                table: "TAB_DataStore",
+                columns: new[] { "MANDANTTOKEN", "TYPE", "SENDED" });
+
+            migrationBuilder.CreateIndex(
+                name: "I_TAB_DATASTORE_TYPE_SENDED",
+                table: "TAB_DataStore",
+                columns: new[] { "TYPE", "SENDED" });
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropIndex(
+                name: "I_TAB_DATASTORE_MANDANTTOKEN_TYPE_IDENTITY_SENDED",
+                table: "TAB_DataStore");
+
+            migrationBuilder.DropIndex(
+                name: "I_TAB_DATASTORE_MANDANTTOKEN_TYPE_SENDED",
+                table: "TAB_DataStore");
+
+            migrationBuilder.DropIndex(
+                name: "I_TAB_DATASTORE_TYPE_SENDED",
+                table: "TAB_DataStore");
+
+            migrationBuilder.DropColumn(
+                name: "TAG",
+                table: "TAB_DataStore");
+
+            migrationBuilder.AlterDatabase(
+                oldCollation: "Latin1_General_CI_AS");
+
+            migrationBuilder.CreateIndex(
+                name: "I_TAB_DATASTORE_SENDED",
+                table: "TAB_DataStore",
+                column: "SENDED");
+        }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            modelBuilder
+                .HasAnnotation("Relational:Collation", "Latin1_General_CI_AS")
+                .HasAnnotation("ProductVersion", "5.0.17");
+
+            modelBuilder.Entity("DataHub.Database.Entities.TabDataStore", b =>
+                {
+                    b.Property<Guid>("Id")
+                        .HasColumnType("TEXT")
+                        .HasColumnName("ID");
+
+                    b.Property<string>("Data")
+                        .IsUnicode(false)
+                        .HasColumnType("TEXT")
+                        .HasColumnName("DATA");
+
+                    b.Property<int>("Direction")
+                        .HasColumnType("INTEGER")
+                        .HasColumnName("DIRECTION");
+
+                    b.Property<string>("Identitytoken")
+                        .IsRequired()
+                        .HasMaxLength(50)
+                        .IsUnicode(false)
+                        .HasColumnType("TEXT")
+                        .HasColumnName("IDENTITYTOKEN");
+
+                    b.Property<string>("Mandanttoken")
+                        .HasMaxLength(60)
+                        .IsUnicode(false)
+                        .HasColumnType("TEXT")
+                        .HasColumnName("MANDANTTOKEN");
+
+                    b.Property<DateTime>("Sended")
+                        .HasColumnType("TEXT")
+                        .HasColumnName("SENDED");
+
+                    b.Property<string>("Tag")
+                        .HasMaxLength(500)
+                        .IsUnicode(false)
+                        .HasColumnType("TEXT")
+                        .HasColumnName("TAG");
+
+                    b.Property<string>("Type")
+                        .IsRequired()
+                        .HasMaxLength(50)
+                        .IsUnicode(false)
+                        .HasColumnType("TEXT")
+                        .HasColumnName("TYPE");
+
+                    b.HasKey("Id")
+                        .HasName("PK_TAB_DataStore");
+
+                    b.HasIndex(new[] { "Mandanttoken", "Type", "Sended" })
+                        .HasDatabaseName("I_TAB_DATASTORE_MANDANTTOKEN_TYPE_SENDED");
+
+                    b.HasIndex(new[] { "Type", "Sended" })
+                        .HasDatabaseName("I_TAB_DATASTORE_TYPE_SENDED");
+
+                    b.HasIndex(new[] { "Type", "Mandanttoken", "Identitytoken", "Sended" })
+                        .HasDatabaseName("I_TAB_DATASTORE_MANDANTTOKEN_TYPE_IDENTITY_SENDED");
+
+                    b.ToTable("TAB_DataStore");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace DataHub.Service.Models
+{
+    public class DataHubRequestGetStatistikDetails
+    {
+        public string AuthToken { get; set; }
+        public string MandantToken { get; set; }
+        public string Type { get; set; }
+        public string IdentityToken { get; set; }
+        public DateTimeOffset SendedEarliest { get; set; } = DateTimeOffset.MinValue;
+        public DateTimeOffset SendedLatest { get; set; } = DateTimeOffset.MinValue;
+
+        public bool? IsAuthTokenJWT { get; set; }
+    }
+}

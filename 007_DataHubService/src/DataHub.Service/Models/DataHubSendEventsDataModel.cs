@@ -1,0 +1,11 @@
+using System;
+
+namespace DataHub.Service.Models
+{
+    public class DataHubSendEventsDataModel
+    {
+        public string Data { get; set; }
+        public string Tag { get; set; }
+        public DateTimeOffset? TimeStamp { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace DataHub.Service.Models
+{
+    public class DataHubV2RequestGetStatistikDetails
+    {
+        public string MandantToken { get; set; }
+        public string Type { get; set; }
+        public string IdentityToken { get; set; }
+        public DateTimeOffset SendedEarliest { get; set; } = DateTimeOffset.MinValue;
+        public DateTimeOffset SendedLatest { get; set; } = DateTimeOffset.MinValue;
+    }
+}

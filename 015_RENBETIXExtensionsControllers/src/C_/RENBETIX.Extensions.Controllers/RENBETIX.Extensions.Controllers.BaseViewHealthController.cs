@@ -1,0 +1,12 @@
+namespace RENBETIX.Extensions.Controllers
+{
+   public class BaseViewHealthController : System.Web.Mvc.Controller
+   {
+      public void Check()
+      { }
+
+      public BaseViewHealthController()
+         : base()
+      { }
+   }
+}

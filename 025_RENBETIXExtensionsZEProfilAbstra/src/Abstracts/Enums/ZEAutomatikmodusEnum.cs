@@ -1,0 +1,9 @@
+namespace RENBETIX.Extensions.ZEProfil.Abstracts.Enums {
+
+    public enum ZEAutomatikmodusEnum {
+
+        Off,
+        Voreinstellung,
+        Buchungslogik
+    }
+}

@@ -1,0 +1,7 @@
+namespace RENBETIX.Extensions.ZEProfil.Abstracts.Models
+{
+    public class ZEPersonModel
+    {
+        public string PersonToken { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RENBETIX.Extensions.DataHub.Abstracts {
+    public class SpeedtestModel {
+
+        public string Data { get; set; }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
+{
+    public enum EnumTypToken
+    {
+        Eingang,
+        EingangGruppe
+    }
+}

@@ -1,0 +1,9 @@
+namespace RENBETIX.Extensions.Authentication.Abstracts.Enums
+{
+    public enum JWTValidationResultEnum
+    {
+        Valid,
+        Expired,
+        Invalid
+    }
+}

@@ -1,0 +1,7 @@
+namespace RENBETIX.Extensions.Authentication.Abstracts.Interfaces
+{
+    public interface IPublicSigningKeyGetHandler
+    {
+        string GetSigningKey();
+    }
+}

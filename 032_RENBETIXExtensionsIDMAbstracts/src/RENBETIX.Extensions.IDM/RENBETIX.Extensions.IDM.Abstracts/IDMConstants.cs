@@ -1,0 +1,7 @@
+namespace RENBETIX.Extensions.IDM.Abstracts
+{
+    public class IDMConstants
+    {
+        public const string AllePersonenGroupName = "[Alle Personen]";
+    }
+}

@@ -1,0 +1,7 @@
+namespace RENBETIX.Extensions.ZK.Abstracts.Models
+{
+    public class BerechtigungprofilNotificationModel
+    {
+        public string IdentityToken { get; set; }
+    }
+}

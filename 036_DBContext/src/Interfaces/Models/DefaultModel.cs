@@ -1,0 +1,8 @@
+using System;
+
+namespace TS.Management.Lib.BusinessLayer.Interfaces.Models;
+
+public class DefaultModel
+{
+    public DateTime LastTSUpdate { get; set; }
+}

@@ -1,0 +1,51 @@
+using System;
+using CYSAREX.Management.WebApp.BusinessLayer.Interfaces;
+using CYSAREX.SecurityHelperLib;
+using CYSAREX.SecurityHelperLib.TSWebService.Configuration;
+using Unity.Lifetime;
+
+namespace CYSAREX.Management.WebApp.BusinessLayer.Services
+{
+    public class AuthenticationTSService : IAuthenticationTSService
+    {
+        #region Methods
+
+        public bool Authenticate(string username, string password)
+        {
+            if (string.IsNullOrWhiteSpace(username))
+            {
+                throw new ArgumentNullException(nameof(username));
+            }
+
+            if (string.IsNullOrWhiteSpace(password))
+            {
+                throw new ArgumentNullException(nameof(password));
+            }
+
+            TSLoginCollection tsLoginCollection = TSSecurityConfigSection.Current.TSLoginCollection;
+            if (tsLoginCollection == null)
+            {
+                return false;
+            }
+
+            foreach (TSLoginModel tsLoginModel in tsLoginCollection)
+            {
+                if (username.Equals(tsLoginModel.Username, StringComparison.OrdinalIgnoreCase))
+                {
+                    if (SecurityHelper.ComparePassword(password, tsLoginModel.Password))
+                    {
+                        return true;
+                    }
+                    else if (SecurityHelper.ComparePassword(Convert.ToBase64String(SecurityHelper.ComputeHashSHA512(password)), tsLoginModel.Password)) // auch Passwort-Hash funktioniert
+                    {
+                        return true;
+                    }
+                }
+            }
+
+            return false;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ZK.Service.Models
+{
+    public class ZkRequestGetEreignisse
+    {
+        public DateTime InsertedSince { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZK.Service.BusinessLayer.Interfaces.Enums
+{
+    public enum BerechtigungsgueltigkeitTypeEnum
+    {
+        Stunden = 0,
+        Heute = 1,
+        TageUhrzeit = 2,
+        Immer = 3
+    }
+}

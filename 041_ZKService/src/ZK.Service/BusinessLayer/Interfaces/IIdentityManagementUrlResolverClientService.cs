@@ -1,0 +1,9 @@
+using IdentityManagement.Service.NSwag;
+
+namespace ZK.Service.BusinessLayer.Interfaces
+{
+    public interface IIdentityManagementUrlResolverClientService
+    {
+        IdmServiceModel GetService(string serviceToken);
+    }
+}

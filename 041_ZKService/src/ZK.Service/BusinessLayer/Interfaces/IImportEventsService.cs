@@ -1,0 +1,8 @@
+namespace ZK.Service.BusinessLayer.Interfaces
+{
+    public interface IImportEventsService
+    {
+        void Start();
+        void Stop();
+    }
+}

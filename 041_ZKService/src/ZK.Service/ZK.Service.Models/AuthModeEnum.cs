@@ -1,0 +1,8 @@
+namespace ZK.Service.Enums
+{
+    public enum AuthModeEnum
+    {
+        IDM = 0,
+        AuthSecret = 1
+    }
+}

@@ -1,0 +1,8 @@
+using RENBETIX.Extensions.Controllers;
+
+namespace ZK.Service.Controllers
+{
+    public class HealthController : BaseApiHealthController
+    {
+    }
+}

@@ -1,0 +1,20 @@
+namespace ZENVELIX.Service.NSwag
+{
+    using System = global::System;
+#pragma warning disable 1591
+#pragma warning restore 1591
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NJsonSchema", "13.20.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v11.0.0.0))")]
+    public partial class WorkflowEintragModel
+    {
+
+        [Newtonsoft.Json.JsonProperty("DatumVon", Required = Newtonsoft.Json.Required.Always)]
+        public System.DateTime DatumVon { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("DatumBis", Required = Newtonsoft.Json.Required.Always)]
+        public System.DateTime DatumBis { get; set; }
+
+        [Newtonsoft.Json.JsonProperty("EintragToken", Required = Newtonsoft.Json.Required.Default, NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string EintragToken { get; set; }
+
+    }
+}

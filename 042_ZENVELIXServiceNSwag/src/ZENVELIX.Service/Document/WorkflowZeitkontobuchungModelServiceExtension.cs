@@ -1,0 +1,28 @@
+using System;
+using Newtonsoft.Json;
+using ZENVELIX.Service.NSwag;
+
+namespace ZENVELIX.Service.NSwag
+{
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.20.0.0 (NJsonSchema v10.9.0.0 (Newtonsoft.Json v11.0.0.0))")]
+    public class WorkflowZeitkontobuchungModel
+    {
+        [JsonProperty("PersonToken", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string PersonToken { get; set; }
+
+        [JsonProperty("Zeitkonto", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Zeitkonto { get; set; }
+
+        [JsonProperty("Date", Required = Required.Always)]
+        public DateTime Date { get; set; }
+
+        [JsonProperty("Dauer", Required = Required.Always)]
+        public decimal Dauer { get; set; }
+
+        [JsonProperty("Comment", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string Comment { get; set; }
+
+        [JsonProperty("RefTokenAntrag", Required = Required.Default, NullValueHandling = NullValueHandling.Ignore)]
+        public string RefTokenAntrag { get; set; }
+    }
+}
