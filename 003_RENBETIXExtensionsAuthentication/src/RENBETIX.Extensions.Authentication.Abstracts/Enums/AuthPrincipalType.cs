@@ -5,5 +5,10 @@ namespace RENBETIX.Extensions.Authentication.Abstracts.Enums
         Application,
         User,
         MAT,
+        None = Application,
+        SystemIdentity = Application,
+        UserPrincipal = User,
+        Device = MAT,
+        DevicePrincipal = MAT,
     }
 }

@@ -6,6 +6,10 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
         TodayWithTime,
         DaysWithTime,
         PersonValidity,
-        AlwaysValid
+        AlwaysValid,
+        Stunden = HoursFromNow,
+        Heute = TodayWithTime,
+        TageUhrzeit = DaysWithTime,
+        Immer = AlwaysValid
     }
 }

@@ -5,6 +5,10 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
         Transponder = 1,
         Finger = 2,
         PinVerifikation = 3,
-        PinIdentifikation = 4
+        PinIdentifikation = 4,
+        SOFTWARE = 0,
+        Ident = Transponder,
+        Biometrie = Finger,
+        Pin = PinIdentifikation
     }
 }

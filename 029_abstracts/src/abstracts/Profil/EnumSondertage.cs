@@ -10,6 +10,16 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
         Typ5 = 16,
         Typ6 = 32,
         Typ7 = 64,
-        Typ8 = 128
+        Typ8 = 128,
+        Unknown = Keiner,
+        Feiertag = Typ1,
+        HalberFeiertag = Typ2,
+        Sondertag1 = Typ3,
+        Sondertag2 = Typ4,
+        Sondertag3 = Typ5,
+        Sondertag4 = Typ6,
+        Sondertag5 = Typ7,
+        Sondertag6 = Typ8,
+        All = 255
     }
 }

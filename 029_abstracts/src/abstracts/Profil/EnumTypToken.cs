@@ -3,6 +3,7 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
     public enum EnumTypToken
     {
         Eingang,
-        EingangGruppe
+        EingangGruppe,
+        UNBENANNT
     }
 }

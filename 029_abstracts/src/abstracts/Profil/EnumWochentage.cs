@@ -9,6 +9,8 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil
         Mittwoch = 8,
         Donnerstag = 16,
         Freitag = 32,
-        Samstag = 64
+        Samstag = 64,
+        Unknown = Keiner,
+        All = 127
     }
 }

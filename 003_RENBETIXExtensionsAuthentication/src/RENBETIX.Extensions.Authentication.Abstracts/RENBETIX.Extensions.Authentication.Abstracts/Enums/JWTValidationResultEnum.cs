@@ -4,6 +4,14 @@ namespace RENBETIX.Extensions.Authentication.Abstracts.Enums
     {
         Valid,
         Expired,
-        Invalid
+        Invalid,
+        JwtValid = Valid,
+        TokenValid = Valid,
+        Validated = Valid,
+        Success = Valid,
+        TokenExpired = Expired,
+        TokenInvalid = Invalid,
+        Error = Invalid,
+        Failure = Invalid
     }
 }

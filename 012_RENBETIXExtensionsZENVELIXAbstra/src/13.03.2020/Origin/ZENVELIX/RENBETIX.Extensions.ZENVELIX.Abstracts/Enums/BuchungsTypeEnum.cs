@@ -60,11 +60,23 @@ namespace RENBETIX.Extensions.ZW.Abstracts.Enums
         /// </summary>
         EnrollFinger = 512,
 
+        Fehlgrund = 1 << 10,
+
+        ProjektStart = 1 << 11,
+
+        ProjektWechsel = 1 << 12,
+
+        ProjektStop = 1 << 13,
+
         /// <summary>
         /// The tagesenden.
         /// </summary>
         TagesEnde = 1 << 15,
 
-        Tueroeffnung = 1 << 17
+        Tueroeffnung = 1 << 17,
+
+        Pause = PausenBeginn,
+
+        Pausenende = PausenEnde
     }
 }

@@ -137,6 +137,7 @@ namespace RENBETIX.Extensions.ZK.Abstracts.Enums
         /// <summary>
         /// 51	WriteCardDataSuccess	Schreibversuch der Kartendaten erfolgreich 
         /// </summary>
-        WriteCardDataSuccess = 51
+        WriteCardDataSuccess = 51,
+        Freigabe = ZutrittFreigeben
     }
 }
