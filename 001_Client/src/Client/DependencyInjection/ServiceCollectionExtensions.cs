@@ -8,7 +8,7 @@ namespace Authentication.Client.Extensions;
 /// <summary>
 /// Extensions to create client services
 /// </summary>
-public static class ServiceCollectionExtensions
+public static partial class ServiceCollectionExtensions
 {
     /// <summary>
     /// Will add the following clients to the <see cref="IServiceCollection"/>
