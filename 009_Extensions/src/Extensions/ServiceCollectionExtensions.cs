@@ -4,9 +4,9 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace RENBETIX.Extensions.Authentication.Extensions
 {
-  public static class ServiceCollectionExtensions
+  public static partial class ServiceCollectionExtensions
   {
-    public static IServiceCollection AddCTIJWTValidation(this IServiceCollection serviceCollection)
+    public static IServiceCollection AddRENBETIXAuthentication(this IServiceCollection serviceCollection)
     {
       serviceCollection.AddSingleton<IPublicSigningKeyGetHandler, PublicSigningKeyGetHandler>();
       serviceCollection.AddSingleton<IJWTTokenValidateHandler, JWTTokenValidateHandler>();

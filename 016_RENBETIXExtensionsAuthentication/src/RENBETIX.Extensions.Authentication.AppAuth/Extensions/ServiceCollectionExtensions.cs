@@ -6,7 +6,7 @@ using System;
 
 namespace RENBETIX.Extensions.Authentication.Extensions
 {
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         public static IServiceCollection AddRENBETIXApplicationAuthentication(this IServiceCollection serviceCollection, Action<ApplicationAuthenticationCacheHandlerConfigurationModel> builder = null)
         {
