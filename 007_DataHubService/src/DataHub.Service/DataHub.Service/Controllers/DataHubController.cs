@@ -1,5 +1,4 @@
 using DataHub.Database;
-using DataHub.Service.BusinessLayer.Enums;
 using DataHub.Service.BusinessLayer.Interfaces;
 using DataHub.Service.BusinessLayer.Models;
 using DataHub.Service.Models;

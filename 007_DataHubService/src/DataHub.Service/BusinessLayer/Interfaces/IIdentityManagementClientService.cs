@@ -1,0 +1,6 @@
+namespace DataHub.Service.BusinessLayer.Interfaces
+{
+    public interface IIdentityManagementClientService
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataHub.Service.BusinessLayer.Models
+{
+    public enum DataDirectionEnum
+    {
+        Event = 0,
+        Message = 1
+    }
+}
