@@ -20,7 +20,7 @@ public class SecurityRoleMiddleware
         _Logger = logger ?? throw new ArgumentNullException(nameof(logger));
     }
     
-    public async Task Invoke(HttpContext context, IUserProfileGetHandler userProfileGetHandler)
+    public async Task Invoke(Microsoft.AspNetCore.Http.HttpContext context, IUserProfileGetHandler userProfileGetHandler)
     {
         _Logger.LogDebug($"Enter {nameof(Invoke)} {context.Request.Path}");
         try
@@ -43,7 +43,7 @@ public class SecurityRoleMiddleware
         }
     }
 
-    private void AddSecurityRoleClaims(HttpContext context, UserProfileModel userProfile)
+    private void AddSecurityRoleClaims(Microsoft.AspNetCore.Http.HttpContext context, UserProfileModel userProfile)
     {
         if (userProfile == null || userProfile.SecurityRoles == null || userProfile.SecurityRoles.Length == 0)
         {
