@@ -1,0 +1,75 @@
+using System;
+using System.IdentityModel.Tokens.Jwt;
+using Authentication.Client.Extensions;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.IdentityModel.Tokens;
+using RENBETIX.Extensions.Authentication.Abstracts.Enums;
+using RENBETIX.Extensions.Authentication.Abstracts.Interfaces;
+using RENBETIX.Extensions.Authentication.Extensions;
+using Xunit;
+
+namespace RENBETIX.Extensions.Authentication.Tests
+{
+    /// <summary>A program's registration of application authentication and JWT validation against the stand-in Authentication service.</summary>
+    public class ApplicationAuthenticationTests
+    {
+        private static ServiceProvider CreateProgramServices(Uri authenticationServiceUrl)
+        {
+            var services = new ServiceCollection();
+            services.AddLogging();
+            services.AddSingleton<ILogger>(sp => sp.GetRequiredService<ILoggerFactory>().CreateLogger("RENBETIX"));
+            services.AddRENBETIXAuthenticationClient((serviceProvider, model) => model.AuthenticationServiceUrl = authenticationServiceUrl);
+            services.AddRENBETIXAuthentication();
+            services.AddRENBETIXApplicationAuthentication(options =>
+            {
+                options.AppKey = IdentityServicesProcess.AppKey;
+                options.AppName = IdentityServicesProcess.AppName;
+            });
+            return services.BuildServiceProvider(new ServiceProviderOptions { ValidateScopes = true, ValidateOnBuild = true });
+        }
+
+        [Fact]
+        public void GetCachedJwt_ApplicationJwtOfTheService_IsValidTamperedIsInvalid()
+        {
+            using var server = new IdentityServicesProcess(tokenLifetimeMinutes: 480);
+            using var provider = CreateProgramServices(server.Url);
+            var cachedJwtHandler = provider.GetRequiredService<IApplicationAuthenticationGetCachedJwtHandler>();
+            var validateHandler = provider.GetRequiredService<IJWTTokenValidateHandler>();
+
+            var jwt = cachedJwtHandler.GetCachedJwt();
+            var result = validateHandler.Validate(jwt);
+
+            Assert.Equal(JWTValidationResultEnum.Valid, result.ValidationResult);
+            var model = result.ValidatedToken.GetAuthenticationModel();
+            Assert.Equal(AuthPrincipalTypeEnum.Application, model.AuthPrincipalType);
+            Assert.Equal(IdentityServicesProcess.MandantToken, model.MandantToken);
+            Assert.Equal(jwt, cachedJwtHandler.GetCachedJwt());
+
+            var parts = jwt.Split('.');
+            var payload = Base64UrlEncoder.Decode(parts[1]).Replace(IdentityServicesProcess.MandantToken, "Other.Mandant");
+            Assert.Equal(JWTValidationResultEnum.Invalid, validateHandler.Validate(parts[0] + "." + Base64UrlEncoder.Encode(payload) + "." + parts[2]).ValidationResult);
+        }
+
+        [Fact]
+        public void GetCachedJwt_ExpiredJwtOfTheService_IsExpiredAndRefreshed()
+        {
+            using var server = new IdentityServicesProcess(tokenLifetimeMinutes: -120);
+            using var provider = CreateProgramServices(server.Url);
+            var cachedJwtHandler = provider.GetRequiredService<IApplicationAuthenticationGetCachedJwtHandler>();
+            var validateHandler = provider.GetRequiredService<IJWTTokenValidateHandler>();
+
+            var jwt = cachedJwtHandler.GetCachedJwt();
+            var result = validateHandler.Validate(jwt);
+
+            Assert.Equal(JWTValidationResultEnum.Expired, result.ValidationResult);
+            Assert.False(result.AutoLogoutRequired);
+
+            System.Threading.Thread.Sleep(1100);
+            var refreshed = cachedJwtHandler.GetCachedJwt();
+            Assert.NotEqual(jwt, refreshed);
+            var session = new JwtSecurityTokenHandler().ReadJwtToken(jwt).GetClaimFromJWT("AuthSessionToken");
+            Assert.Equal(session, new JwtSecurityTokenHandler().ReadJwtToken(refreshed).GetClaimFromJWT("AuthSessionToken"));
+        }
+    }
+}
