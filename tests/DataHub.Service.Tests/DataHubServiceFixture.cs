@@ -17,7 +17,7 @@ namespace DataHub.Service.Tests
     {
         public const string AuthSecret = "s3cret";
 
-        private readonly string _DatabaseFile = Path.Combine(Path.GetTempPath(), $"datahub-test-{Guid.NewGuid():N}.db");
+        public string DatabaseFile { get; } = Path.Combine(Path.GetTempPath(), $"datahub-test-{Guid.NewGuid():N}.db");
 
         public DataHubServiceFixture() : this(new Dictionary<string, string> { ["AuthSecret"] = AuthSecret, ["AuthenticationServiceUrl"] = "http://127.0.0.1:9" })
         {
@@ -25,7 +25,7 @@ namespace DataHub.Service.Tests
 
         protected DataHubServiceFixture(IDictionary<string, string> environment)
         {
-            environment["ConnectionStrings__DataHubDatabase"] = $"Data Source={_DatabaseFile}";
+            environment["ConnectionStrings__DataHubDatabase"] = $"Data Source={DatabaseFile}";
             Service = new ProgramProcess($"007_DataHubService/src/DataHub.Service/bin/{ProgramProcess.Configuration}/net10.0/DataHub.Service.dll", environment);
             Http = new HttpClient { BaseAddress = new Uri(Service.BaseUrl) };
         }
@@ -56,7 +56,7 @@ namespace DataHub.Service.Tests
         {
             Http.Dispose();
             Service.Dispose();
-            foreach (var file in new[] { _DatabaseFile, _DatabaseFile + "-wal", _DatabaseFile + "-shm" })
+            foreach (var file in new[] { DatabaseFile, DatabaseFile + "-wal", DatabaseFile + "-shm" })
             {
                 if (File.Exists(file)) File.Delete(file);
             }
