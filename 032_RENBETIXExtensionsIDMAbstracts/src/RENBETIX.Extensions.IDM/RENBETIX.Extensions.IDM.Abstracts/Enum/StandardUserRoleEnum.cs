@@ -12,6 +12,7 @@ namespace RENBETIX.Extensions.IDM.Abstracts.Enum
         Mitarbeiter_mit_Workflow = 8,
         OhneRechte = 9,
         Zutrittsberechtigungsadministrator = 10,
-        Zutrittsberechtigungsmanager = 11
+        Zutrittsberechtigungsmanager = 11,
+        RENBETIXAdmin = SysAdmin
     }
 }

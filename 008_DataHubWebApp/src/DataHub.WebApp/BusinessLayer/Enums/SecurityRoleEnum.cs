@@ -1,0 +1,8 @@
+namespace DataHub.WebApp.BusinessLayer.Enums
+{
+    public enum SecurityRoleEnum
+    {
+        DataHubWebApp,
+        DataHubWebApp_Info
+    }
+}

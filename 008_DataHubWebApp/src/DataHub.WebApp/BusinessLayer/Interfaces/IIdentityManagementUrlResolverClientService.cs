@@ -1,0 +1,9 @@
+namespace DataHub.WebApp.BusinessLayer.Interfaces
+{
+    public interface IIdentityManagementUrlResolverClientService
+    {
+        string GetIdmServiceConnection();
+
+        string GetAuthenticationServiceUrl();
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataHub.WebApp.Models
+{
+    public class DataHubInfoViewModel
+    {
+        public string Name { get; set; }
+
+        public string ConnectionUrl { get; set; }
+    }
+}
