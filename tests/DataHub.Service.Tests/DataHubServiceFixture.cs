@@ -40,7 +40,7 @@ namespace DataHub.Service.Tests
             {
                 if (body != null) request.Content = new StringContent(JsonSerializer.Serialize(body), Encoding.UTF8, "application/json");
                 if (authToken != null) request.Headers.Add("authToken", authToken);
-                if (jwt != null) request.Headers.TryAddWithoutValidation("Authorization", "Jwt " + jwt);
+                if (jwt != null) request.Headers.Add("jwt", jwt);
                 using (var response = await Http.SendAsync(request))
                 {
                     var text = await response.Content.ReadAsStringAsync();
