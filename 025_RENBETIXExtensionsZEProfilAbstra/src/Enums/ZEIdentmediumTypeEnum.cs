@@ -8,5 +8,6 @@ namespace RENBETIX.Extensions.ZEProfil.Abstracts.Enums
         PinIdentifikation = 3,
         User = 4,
         Finger = 5,
+        ANDERER_TYPE = 6,
     }
 }

@@ -4,6 +4,10 @@ namespace RENBETIX.Extensions.ZEProfil.Abstracts.Enums {
 
         Off,
         Voreinstellung,
-        Buchungslogik
+        Buchungslogik,
+
+        AutomatisierteBuchung = Voreinstellung,
+
+        TIME_BOOKING = Voreinstellung
     }
 }

@@ -9,6 +9,7 @@ namespace RENBETIX.Extensions.ZEProfil.Abstracts.Enums
         TextareaInput = 4,
         Comment = 5,
         Personen = 6,
+        GuidField = 7,
         FingerprintEnroll =  10,
 
     }

@@ -13,6 +13,10 @@ namespace RENBETIX.Extensions.ZEProfil.Abstracts.Enums
         /// <summary>
         /// Scannnen ist verpflichtend, wird im neuen Modell nicht mehr verwendet
         /// </summary>
-        Required = 2
+        Required = 2,
+
+        NoScan = NotAllowed,
+
+        None = NotAllowed
     }
 }

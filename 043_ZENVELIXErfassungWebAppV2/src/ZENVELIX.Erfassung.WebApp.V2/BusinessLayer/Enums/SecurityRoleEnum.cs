@@ -1,0 +1,7 @@
+namespace ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Enums
+{
+    public enum SecurityRoleEnum
+    {
+        ZWErfassungWebApp
+    }
+}

@@ -1,0 +1,6 @@
+namespace ZENVELIX.Erfassung.WebApp.V2.Models
+{
+    public class GetDataHubUrlsRequestModel
+    {
+    }
+}
