@@ -13,7 +13,8 @@ namespace DataHub.WebApp.Tests
     /// <summary>
     /// The BookingHistory API of DataHub.WebApp, called through DataHub.Client as ZENVELIX.Erfassung.WebApp.V2 calls it.
     /// </summary>
-    public class BookingHistoryTests : IClassFixture<WebAppFixture>
+    [Collection(WebAppCollection.Name)]
+    public class BookingHistoryTests
     {
         private readonly WebAppFixture _Fixture;
 

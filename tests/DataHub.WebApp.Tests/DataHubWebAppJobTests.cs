@@ -12,7 +12,8 @@ namespace DataHub.WebApp.Tests
     /// <summary>
     /// The browser jobs of DataHub.WebApp in its AuthToken mode, against a running DataHub.Service.
     /// </summary>
-    public class DataHubWebAppJobTests : IClassFixture<WebAppFixture>
+    [Collection(WebAppCollection.Name)]
+    public class DataHubWebAppJobTests
     {
         private readonly WebAppFixture _Fixture;
 
