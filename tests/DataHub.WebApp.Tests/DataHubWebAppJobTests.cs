@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -56,6 +58,30 @@ namespace DataHub.WebApp.Tests
             Assert.Contains(rows, r => r[0] == "BuchungModel" && r[1] == "Terminal.2" && r[4] == "1");
             Assert.Contains(rows, r => r[0] == "BuchungModel" && r[1] == "" && r[4] == "3");
             Assert.Contains(rows, r => r[0] == "ZeiterfassungsprofilModel" && r[1] == "User.1" && r[4] == "1");
+        }
+
+        [Fact]
+        public async Task Overview_CountsOnlyTheChosenTimeSpanAndRemembersIt()
+        {
+            using var browser = await LoggedIn();
+            var overview = await browser.Get("/");
+            var token = Regex.Match(overview.Html, "name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            var now = DateTimeOffset.UtcNow;
+
+            var chosen = await browser.PostForm("/", new Dictionary<string, string>
+            {
+                ["SendedInterval"] = "custmzd",
+                ["EarliestSended"] = now.AddHours(-3).ToString("o"),
+                ["LatestSended"] = now.AddHours(-2).ToString("o"),
+                ["__RequestVerificationToken"] = token
+            });
+            var again = await browser.Get("/");
+
+            Assert.Equal(HttpStatusCode.OK, chosen.Status);
+            Assert.NotEmpty(overview.Rows("statistik"));
+            Assert.Empty(chosen.Rows("statistik"));
+            Assert.Empty(again.Rows("statistik"));
+            Assert.Contains("Zeitraum: custmzd", again.Html);
         }
 
         [Fact]
