@@ -17,9 +17,9 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
         private readonly Process _Process;
         private readonly StringBuilder _Output = new StringBuilder();
 
-        public ProgramProcess(string dllPathFromRepoRoot, IDictionary<string, string> environment)
+        public ProgramProcess(string dllPathFromRepoRoot, IDictionary<string, string> environment, int? port = null)
         {
-            Port = GetFreePort();
+            Port = port ?? GetFreePort();
             BaseUrl = $"http://127.0.0.1:{Port}";
             var dll = Path.Combine(RepoRoot, dllPathFromRepoRoot.Replace('/', Path.DirectorySeparatorChar));
             if (!File.Exists(dll)) throw new FileNotFoundException("program not built", dll);
@@ -87,7 +87,7 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
             throw new TimeoutException("program did not listen:\n" + Output);
         }
 
-        private static int GetFreePort()
+        public static int GetFreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
