@@ -27,6 +27,7 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
             var transferToken = await _App.LogonAtLogonPage(logonUrl, "admin", "admin");
             var user = await _App.Get("api/Logon/GetAuthUser?transfertoken=" + transferToken, null);
             var jwt = (string)user.Body["authToken"];
+            var usedTransferToken = await _App.Get("api/Logon/GetAuthUser?transfertoken=" + transferToken, null);
             var fromJwt = await _App.Get("api/Logon/GetAuthUserModelFromJWT?jwt=" + jwt, null);
             var fromWrongJwt = await _App.Get("api/Logon/GetAuthUserModelFromJWT?jwt=kein.gueltiges.jwt", null);
             var withJwt = await _App.Post("api/DataHub/GetDataHubUrls", new { }, jwt);
@@ -39,6 +40,7 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
             Assert.Equal("admin", (string)user.Body["userName"]);
             Assert.Equal("User.Admin", (string)user.Body["userIdentity"]);
             Assert.True((bool)user.Body["hasWebAppService"]);
+            Assert.Equal(HttpStatusCode.NoContent, usedTransferToken.Status);
             Assert.Equal(0, (int)fromJwt.Body["validationResult"]);
             Assert.Equal("admin", (string)fromJwt.Body["authUserModel"]["userName"]);
             Assert.Equal(2, (int)fromWrongJwt.Body["validationResult"]);

@@ -36,7 +36,17 @@ namespace ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Services
         {
             if (string.IsNullOrWhiteSpace(transfertoken)) throw new ArgumentNullException(nameof(transfertoken));
 
-            string jwt = _AuthenticationClientService.GetJWTToken(transfertoken);
+            string jwt;
+            try
+            {
+                jwt = _AuthenticationClientService.GetJWTToken(transfertoken);
+            }
+            catch (Authentication.Service.NSwag.ApiException e) when (e.StatusCode == 401)
+            {
+                _Logger.LogWarning("Transfertoken not accepted by authentication service");
+                return (null);
+            }
+
             JWTValidationResult validationResult = _AuthenticationClientService.ValidateJWT(jwt);
             if (validationResult.ValidationResult != JWTValidationResultEnum.Valid)
             {
