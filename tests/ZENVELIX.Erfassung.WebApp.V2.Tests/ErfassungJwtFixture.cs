@@ -28,7 +28,8 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
                 ["Services__1__ServiceToken"] = "DataHub.Service", ["Services__1__ConnectionUrl"] = hub, ["Services__1__Category"] = "DataHub.Default.Category",
                 ["Services__2__ServiceToken"] = "DataHub.WebApp", ["Services__2__ConnectionUrl"] = webApp, ["Services__2__Category"] = "DataHub.WebApp.Category",
                 ["Services__3__ServiceToken"] = "ZW.Management.WebApp", ["Services__3__ConnectionUrl"] = ZWManagementUrl, ["Services__3__Category"] = "ZW.Category",
-                ["Services__4__ServiceToken"] = "ZENVELIX.Erfassung.WebApp", ["Services__4__ConnectionUrl"] = $"http://127.0.0.1:{appPort}", ["Services__4__Category"] = "ZW.Category"
+                ["Services__4__ServiceToken"] = "ZENVELIX.Erfassung.WebApp", ["Services__4__ConnectionUrl"] = $"http://127.0.0.1:{appPort}", ["Services__4__Category"] = "ZW.Category",
+                ["Users__0__SecurityRoles__2__SecurityRoleToken"] = "ZWErfassungWebApp", ["Users__0__SecurityRoles__2__ServiceToken"] = "ZENVELIX.Erfassung.WebApp"
             }, idmPort);
             DataHub = new ProgramProcess($"007_DataHubService/src/DataHub.Service/bin/{ProgramProcess.Configuration}/net10.0/DataHub.Service.dll", new Dictionary<string, string>
             {

@@ -40,6 +40,7 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
             Assert.Equal("admin", (string)user.Body["userName"]);
             Assert.Equal("User.Admin", (string)user.Body["userIdentity"]);
             Assert.True((bool)user.Body["hasWebAppService"]);
+            Assert.Contains(user.Body["securityroleModels"].AsArray(), r => (string)r["securityRoleToken"] == "ZWErfassungWebApp" && (string)r["serviceToken"] == "ZENVELIX.Erfassung.WebApp");
             Assert.Equal(HttpStatusCode.NoContent, usedTransferToken.Status);
             Assert.Equal(0, (int)fromJwt.Body["validationResult"]);
             Assert.Equal("admin", (string)fromJwt.Body["authUserModel"]["userName"]);

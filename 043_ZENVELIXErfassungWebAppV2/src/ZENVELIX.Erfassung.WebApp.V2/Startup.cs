@@ -1,4 +1,5 @@
 using Authentication.Client.Extensions;
+using IdentityManagement.Client.Interfaces;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -13,6 +14,7 @@ using ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Interfaces.Enums;
 using ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Services;
 using ZENVELIX.Erfassung.WebApp.V2.Config;
 using ZENVELIX.Erfassung.WebApp.V2.Handler;
+using ZENVELIX.Erfassung.WebApp.V2.HttpClientBuilders;
 using ZENVELIX.Erfassung.WebApp.V2.Settings;
 
 namespace ZENVELIX.Erfassung.WebApp.V2
@@ -73,6 +75,7 @@ namespace ZENVELIX.Erfassung.WebApp.V2
 
                 services.AddAuthentication("Jwt")
                     .AddScheme<AuthenticationSchemeOptions, JwtAuthenticationHandler>("Jwt", null);
+                services.AddScoped<IIdentityManagementHttpClientBuilder, IdentityManagementHttpClientBuilder>();
                 services.AddScoped<IAuthenticationClientService, AuthenticationClientService>();
                 services.AddScoped<ILogonService, LogonJwtService>();
                 services.AddScoped<IDataHubClientService, DataHubJwtClientService>();

@@ -1,9 +1,12 @@
+using IdentityManagement.Client;
+using IdentityManagement.Service.NSwag;
 using Microsoft.Extensions.Logging;
 using RENBETIX.Extensions.Authentication.Abstracts.Enums;
 using RENBETIX.Extensions.Authentication.Abstracts.Models;
 using RENBETIX.Extensions.Authentication.Extensions;
 using System;
 using System.IdentityModel.Tokens.Jwt;
+using System.Net.Http.Headers;
 using ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Interfaces;
 using ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Interfaces.Enums;
 using ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Interfaces.Models;
@@ -14,8 +17,11 @@ namespace ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Services
     {
         #region Constructor
 
-        public LogonJwtService(ILogger<LogonJwtService> logger, IAuthenticationClientService authenticationClientService, IIdentityManagementClientService identityManagementClientService)
+        public LogonJwtService(ILogger<LogonJwtService> logger, IAuthenticationClientService authenticationClientService, IIdentityManagementClientService identityManagementClientService,
+            IHttpClientFactory httpClientFactory, IServiceProvider serviceProvider)
         {
+            _HttpClientFactory = httpClientFactory ?? throw new ArgumentNullException(nameof(httpClientFactory));
+            _ServiceProvider = serviceProvider ?? throw new ArgumentNullException(nameof(serviceProvider));
             _Logger = logger ?? throw new ArgumentNullException(nameof(logger));
             _AuthenticationClientService = authenticationClientService ?? throw new ArgumentNullException(nameof(authenticationClientService));
             _IdentityManagementClientService = identityManagementClientService ?? throw new ArgumentNullException(nameof(identityManagementClientService));
@@ -99,8 +105,22 @@ namespace ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Services
                 UserName = authenticationModel.UserName,
                 UserIdentity = authenticationModel.IdentityToken,
                 HasWebAppService = _IdentityManagementClientService.HasWebAppService(jwt, authenticationModel.MandantToken),
-                SecurityroleModels = new SecurityroleModel[0]
+                SecurityroleModels = GetSecurityroleModels(jwt)
             };
+        }
+
+        private SecurityroleModel[] GetSecurityroleModels(string jwt)
+        {
+            HttpClient httpClient = _HttpClientFactory.CreateClient(Startup.RenbetixHttpClientName);
+            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", jwt);
+
+            UserProfileModel userProfile = new UserProfileClient(httpClient, _ServiceProvider).GetAsync().GetAwaiter().GetResult();
+            if (userProfile?.SecurityRoles == null)
+            {
+                return (new SecurityroleModel[0]);
+            }
+
+            return userProfile.SecurityRoles.Select(s => new SecurityroleModel { SecurityRoleToken = s.SecurityRoleToken, ServiceToken = s.ServiceToken }).ToArray();
         }
 
         #endregion Private methods
@@ -112,6 +132,10 @@ namespace ZENVELIX.Erfassung.WebApp.V2.BusinessLayer.Services
         private readonly IAuthenticationClientService _AuthenticationClientService;
 
         private readonly IIdentityManagementClientService _IdentityManagementClientService;
+
+        private readonly IHttpClientFactory _HttpClientFactory;
+
+        private readonly IServiceProvider _ServiceProvider;
 
         #endregion Member variables
     }
