@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,7 +27,7 @@ namespace DataHub.Service.Tests
         protected DataHubServiceFixture(IDictionary<string, string> environment)
         {
             environment["ConnectionStrings__DataHubDatabase"] = $"Data Source={DatabaseFile}";
-            Service = new ProgramProcess($"007_DataHubService/src/DataHub.Service/bin/{ProgramProcess.Configuration}/net10.0/DataHub.Service.dll", environment);
+            Service = new ProgramProcess(ProgramProcess.Program("007_DataHubService/src/DataHub.Service", "DataHub.Service"), environment);
             Http = new HttpClient { BaseAddress = new Uri(Service.BaseUrl) };
         }
 

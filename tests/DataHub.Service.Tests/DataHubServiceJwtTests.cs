@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +21,7 @@ namespace DataHub.Service.Tests
     {
         public const string CleanUpType = "CleanUpType";
 
-        public DataHubServiceJwtFixture() : this(new ProgramProcess($"stubs/IdentityServices/bin/{ProgramProcess.Configuration}/net10.0/IdentityServices.dll", new Dictionary<string, string>()))
+        public DataHubServiceJwtFixture() : this(new ProgramProcess(ProgramProcess.Program("stubs/IdentityServices", "IdentityServices"), new Dictionary<string, string>()))
         {
         }
 

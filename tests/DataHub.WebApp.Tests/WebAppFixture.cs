@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IdentityModel.Tokens.Jwt;
 using Authentication.Client.Extensions;
+using Backend.Tests;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.IdentityModel.Tokens;
@@ -14,6 +16,19 @@ namespace RENBETIX.Extensions.Authentication.Tests
     /// <summary>A program's registration of application authentication and JWT validation against the stand-in Authentication service.</summary>
     public class ApplicationAuthenticationTests
     {
+        private const string AppKey = "Tests.AppKey";
+        private const string AppName = "Tests.App";
+        private const string MandantToken = "Tests.Mandant";
+
+        private static ProgramProcess StartIdentityServices(int tokenLifetimeMinutes) =>
+            new ProgramProcess(ProgramProcess.Program("stubs/IdentityServices", "IdentityServices"), new Dictionary<string, string>
+            {
+                ["TokenLifetimeMinutes"] = tokenLifetimeMinutes.ToString(),
+                ["Applications__0__AppKey"] = AppKey,
+                ["Applications__0__AppName"] = AppName,
+                ["Applications__0__MandantToken"] = MandantToken
+            });
+
         private static ServiceProvider CreateProgramServices(Uri authenticationServiceUrl)
         {
             var services = new ServiceCollection();
@@ -23,8 +38,8 @@ namespace RENBETIX.Extensions.Authentication.Tests
             services.AddRENBETIXAuthentication();
             services.AddRENBETIXApplicationAuthentication(options =>
             {
-                options.AppKey = IdentityServicesProcess.AppKey;
-                options.AppName = IdentityServicesProcess.AppName;
+                options.AppKey = AppKey;
+                options.AppName = AppName;
             });
             return services.BuildServiceProvider(new ServiceProviderOptions { ValidateScopes = true, ValidateOnBuild = true });
         }
@@ -32,8 +47,8 @@ namespace RENBETIX.Extensions.Authentication.Tests
         [Fact]
         public void GetCachedJwt_ApplicationJwtOfTheService_IsValidTamperedIsInvalid()
         {
-            using var server = new IdentityServicesProcess(tokenLifetimeMinutes: 480);
-            using var provider = CreateProgramServices(server.Url);
+            using var server = StartIdentityServices(480);
+            using var provider = CreateProgramServices(new Uri(server.BaseUrl + "/"));
             var cachedJwtHandler = provider.GetRequiredService<IApplicationAuthenticationGetCachedJwtHandler>();
             var validateHandler = provider.GetRequiredService<IJWTTokenValidateHandler>();
 
@@ -43,19 +58,19 @@ namespace RENBETIX.Extensions.Authentication.Tests
             Assert.Equal(JWTValidationResultEnum.Valid, result.ValidationResult);
             var model = result.ValidatedToken.GetAuthenticationModel();
             Assert.Equal(AuthPrincipalTypeEnum.Application, model.AuthPrincipalType);
-            Assert.Equal(IdentityServicesProcess.MandantToken, model.MandantToken);
+            Assert.Equal(MandantToken, model.MandantToken);
             Assert.Equal(jwt, cachedJwtHandler.GetCachedJwt());
 
             var parts = jwt.Split('.');
-            var payload = Base64UrlEncoder.Decode(parts[1]).Replace(IdentityServicesProcess.MandantToken, "Other.Mandant");
+            var payload = Base64UrlEncoder.Decode(parts[1]).Replace(MandantToken, "Other.Mandant");
             Assert.Equal(JWTValidationResultEnum.Invalid, validateHandler.Validate(parts[0] + "." + Base64UrlEncoder.Encode(payload) + "." + parts[2]).ValidationResult);
         }
 
         [Fact]
         public void GetCachedJwt_ExpiredJwtOfTheService_IsExpiredAndRefreshed()
         {
-            using var server = new IdentityServicesProcess(tokenLifetimeMinutes: -120);
-            using var provider = CreateProgramServices(server.Url);
+            using var server = StartIdentityServices(-120);
+            using var provider = CreateProgramServices(new Uri(server.BaseUrl + "/"));
             var cachedJwtHandler = provider.GetRequiredService<IApplicationAuthenticationGetCachedJwtHandler>();
             var validateHandler = provider.GetRequiredService<IJWTTokenValidateHandler>();
 

@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,13 +23,13 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
 
         public ErfassungDirectFixture()
         {
-            DataHub = new ProgramProcess($"007_DataHubService/src/DataHub.Service/bin/{ProgramProcess.Configuration}/net10.0/DataHub.Service.dll", new Dictionary<string, string>
+            DataHub = new ProgramProcess(ProgramProcess.Program("007_DataHubService/src/DataHub.Service", "DataHub.Service"), new Dictionary<string, string>
             {
                 ["AuthSecret"] = AuthSecret,
                 ["AuthenticationServiceUrl"] = "http://127.0.0.1:9",
                 ["ConnectionStrings__DataHubDatabase"] = $"Data Source={_DatabaseFile}"
             });
-            Erfassung = new ProgramProcess($"043_ZENVELIXErfassungWebAppV2/src/ZENVELIX.Erfassung.WebApp.V2/bin/{ProgramProcess.Configuration}/net10.0/ZENVELIX.Erfassung.WebApp.V2.dll", new Dictionary<string, string>
+            Erfassung = new ProgramProcess(ProgramProcess.Program("043_ZENVELIXErfassungWebAppV2/src/ZENVELIX.Erfassung.WebApp.V2", "ZENVELIX.Erfassung.WebApp.V2"), new Dictionary<string, string>
             {
                 ["DataHubSettings__DataHubConfiguration"] = "Direct",
                 ["DataHubSettings__AuthToken"] = AuthSecret,

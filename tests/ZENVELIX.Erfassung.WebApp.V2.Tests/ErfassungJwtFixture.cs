@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,10 +20,10 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
 
         public ErfassungJwtFixture()
         {
-            int idmPort = ProgramProcess.GetFreePort(), hubPort = ProgramProcess.GetFreePort(), webAppPort = ProgramProcess.GetFreePort(), appPort = ProgramProcess.GetFreePort();
+            int idmPort = ProgramProcess.FreePort(), hubPort = ProgramProcess.FreePort(), webAppPort = ProgramProcess.FreePort(), appPort = ProgramProcess.FreePort();
             string idm = $"http://127.0.0.1:{idmPort}", hub = $"http://127.0.0.1:{hubPort}", webApp = $"http://127.0.0.1:{webAppPort}";
 
-            IdentityServices = new ProgramProcess($"stubs/IdentityServices/bin/{ProgramProcess.Configuration}/net10.0/IdentityServices.dll", new Dictionary<string, string>
+            IdentityServices = new ProgramProcess(ProgramProcess.Program("stubs/IdentityServices", "IdentityServices"), new Dictionary<string, string>
             {
                 ["Services__0__ServiceToken"] = "Authentication.Service", ["Services__0__ConnectionUrl"] = "", ["Services__0__Category"] = "Authentication.Category",
                 ["Services__1__ServiceToken"] = "DataHub.Service", ["Services__1__ConnectionUrl"] = hub, ["Services__1__Category"] = "DataHub.Default.Category",
@@ -31,16 +32,16 @@ namespace ZENVELIX.Erfassung.WebApp.V2.Tests
                 ["Services__4__ServiceToken"] = "ZENVELIX.Erfassung.WebApp", ["Services__4__ConnectionUrl"] = $"http://127.0.0.1:{appPort}", ["Services__4__Category"] = "ZW.Category",
                 ["Users__0__SecurityRoles__2__SecurityRoleToken"] = "ZWErfassungWebApp", ["Users__0__SecurityRoles__2__ServiceToken"] = "ZENVELIX.Erfassung.WebApp"
             }, idmPort);
-            DataHub = new ProgramProcess($"007_DataHubService/src/DataHub.Service/bin/{ProgramProcess.Configuration}/net10.0/DataHub.Service.dll", new Dictionary<string, string>
+            DataHub = new ProgramProcess(ProgramProcess.Program("007_DataHubService/src/DataHub.Service", "DataHub.Service"), new Dictionary<string, string>
             {
                 ["AuthenticationServiceUrl"] = idm,
                 ["ConnectionStrings__DataHubDatabase"] = $"Data Source={_DatabaseFile}"
             }, hubPort);
-            DataHubWebApp = new ProgramProcess($"008_DataHubWebApp/src/DataHub.WebApp/bin/{ProgramProcess.Configuration}/net10.0/DataHub.WebApp.dll", new Dictionary<string, string>
+            DataHubWebApp = new ProgramProcess(ProgramProcess.Program("008_DataHubWebApp/src/DataHub.WebApp", "DataHub.WebApp"), new Dictionary<string, string>
             {
                 ["IdentityManagementServiceConnection"] = idm + "/"
             }, webAppPort);
-            Erfassung = new ProgramProcess($"043_ZENVELIXErfassungWebAppV2/src/ZENVELIX.Erfassung.WebApp.V2/bin/{ProgramProcess.Configuration}/net10.0/ZENVELIX.Erfassung.WebApp.V2.dll", new Dictionary<string, string>
+            Erfassung = new ProgramProcess(ProgramProcess.Program("043_ZENVELIXErfassungWebAppV2/src/ZENVELIX.Erfassung.WebApp.V2", "ZENVELIX.Erfassung.WebApp.V2"), new Dictionary<string, string>
             {
                 ["DataHubSettings__DataHubConfiguration"] = "IDM",
                 ["AppSettings__IdentityManagementServiceConnectionUrl"] = idm,

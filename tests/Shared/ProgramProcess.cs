@@ -7,19 +7,19 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace DataHub.Service.Tests
+namespace Backend.Tests
 {
     /// <summary>
-    /// Starts a built web program of this repository as its own process on 127.0.0.1 and stops it again.
+    /// A built web program of this repository, started as its own process on 127.0.0.1 and stopped on Dispose.
     /// </summary>
     public sealed class ProgramProcess : IDisposable
     {
         private readonly Process _Process;
         private readonly StringBuilder _Output = new StringBuilder();
 
-        public ProgramProcess(string dllPathFromRepoRoot, IDictionary<string, string> environment)
+        public ProgramProcess(string dllPathFromRepoRoot, IDictionary<string, string> environment, int port = 0)
         {
-            Port = GetFreePort();
+            Port = port == 0 ? FreePort() : port;
             BaseUrl = $"http://127.0.0.1:{Port}";
             var dll = Path.Combine(RepoRoot, dllPathFromRepoRoot.Replace('/', Path.DirectorySeparatorChar));
             if (!File.Exists(dll)) throw new FileNotFoundException("program not built", dll);
@@ -52,7 +52,22 @@ namespace DataHub.Service.Tests
 
         public string Output { get { lock (_Output) return _Output.ToString(); } }
 
-        public static string RepoRoot
+        public static string Configuration =>
+            AppContext.BaseDirectory.Contains($"{Path.DirectorySeparatorChar}Release{Path.DirectorySeparatorChar}") ? "Release" : "Debug";
+
+        public static string Program(string projectFolder, string assemblyName) =>
+            $"{projectFolder}/bin/{Configuration}/net10.0/{assemblyName}.dll";
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static string RepoRoot
         {
             get
             {
@@ -61,9 +76,6 @@ namespace DataHub.Service.Tests
                 return dir?.FullName ?? throw new InvalidOperationException("Backend.sln not found");
             }
         }
-
-        public static string Configuration =>
-            AppContext.BaseDirectory.Contains($"{Path.DirectorySeparatorChar}Release{Path.DirectorySeparatorChar}") ? "Release" : "Debug";
 
         private void WaitUntilListening()
         {
@@ -85,15 +97,6 @@ namespace DataHub.Service.Tests
                 }
             }
             throw new TimeoutException("program did not listen:\n" + Output);
-        }
-
-        private static int GetFreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         public void Dispose()
