@@ -1,4 +1,3 @@
-// Stand-in for the generated client code of Authentication.Service.NSwag (the generated code of the Authentication service is not available).
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;

@@ -1,4 +1,3 @@
-// Stand-in for the generated API clients of Authentication.Service.NSwag (the generated code of the Authentication service is not available).
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading;
