@@ -67,10 +67,12 @@ namespace IdentityServices
                 {
                     var jahr = int.Parse(body.Arg("jahr"));
                     var bundesland = body.Arg("bundesland") ?? "";
-                    return Results.Json(store.Data.Feiertage.Where(f => f.Datum.Year == jahr
-                                                                        && string.Equals(f.Land, body.Arg("land"), StringComparison.OrdinalIgnoreCase)
+                    return Results.Json(store.Data.Feiertage.Where(f => string.Equals(f.Land, body.Arg("land"), StringComparison.OrdinalIgnoreCase)
                                                                         && (string.IsNullOrEmpty(f.Bundesland) || string.Equals(f.Bundesland, bundesland, StringComparison.OrdinalIgnoreCase)))
-                                                            .Select(f => new { f.Datum, f.Name, f.IsFeiertag }).ToArray());
+                                                            .Select(f => new { Datum = HolidayDate(f, jahr), f.Name, f.IsFeiertag })
+                                                            .Where(f => f.Datum != null)
+                                                            .OrderBy(f => f.Datum)
+                                                            .ToArray());
                 }
 
                 case "GetMATByToken":
@@ -146,6 +148,26 @@ namespace IdentityServices
             => store.Data.Personen.Where(p => string.Equals(p.MandantToken, mandantToken, StringComparison.OrdinalIgnoreCase)
                                               && (p.Eintritt == null || p.Eintritt <= DateTime.Today)
                                               && (p.Austritt == null || p.Austritt >= DateTime.Today));
+
+        /// <summary>Date of <paramref name="holiday"/> in <paramref name="jahr"/>, null when it does not fall in that year</summary>
+        private static DateTime? HolidayDate(HolidayData holiday, int jahr)
+        {
+            if (holiday.TageNachOstern != null)
+                return EasterSunday(jahr).AddDays(holiday.TageNachOstern.Value);
+            if (holiday.Monat != null && holiday.Tag != null)
+                return new DateTime(jahr, holiday.Monat.Value, holiday.Tag.Value);
+            return holiday.Datum?.Year == jahr ? holiday.Datum.Value.Date : null;
+        }
+
+        /// <summary>Easter Sunday of the Gregorian calendar (anonymous Gregorian algorithm)</summary>
+        private static DateTime EasterSunday(int jahr)
+        {
+            int a = jahr % 19, b = jahr / 100, c = jahr % 100, d = b / 4, e = b % 4;
+            int f = (b + 8) / 25, g = (b - f + 1) / 3, h = (19 * a + b - d - g + 15) % 30;
+            int i = c / 4, k = c % 4, l = (32 + 2 * e + 2 * i - h - k) % 7, m = (a + 11 * h + 22 * l) / 451;
+            int month = (h + l - 7 * m + 114) / 31, day = (h + l - 7 * m + 114) % 31 + 1;
+            return new DateTime(jahr, month, day);
+        }
 
         private static PersonData FindPerson(IdentityStore store, IdentitySettings caller, string personToken)
             => store.Data.Personen.FirstOrDefault(p => p.PersonToken == personToken

@@ -78,9 +78,13 @@ namespace IdentityServices
         public string Beschreibung { get; set; }
     }
 
+    /// <summary>A holiday on <see cref="Datum"/> (that year only), every year on <see cref="Tag"/>.<see cref="Monat"/>, or <see cref="TageNachOstern"/> days after Easter Sunday</summary>
     public class HolidayData
     {
-        public DateTime Datum { get; set; }
+        public DateTime? Datum { get; set; }
+        public int? Monat { get; set; }
+        public int? Tag { get; set; }
+        public int? TageNachOstern { get; set; }
         public string Name { get; set; }
         public bool IsFeiertag { get; set; }
         public string Land { get; set; }

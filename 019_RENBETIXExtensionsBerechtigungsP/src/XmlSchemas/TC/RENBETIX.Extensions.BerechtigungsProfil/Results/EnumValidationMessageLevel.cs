@@ -1,0 +1,8 @@
+namespace RENBETIX.Extensions.BerechtigungsProfil.Results
+{
+    public enum EnumValidationMessageLevel
+    {
+        Error,
+        Warning
+    }
+}
