@@ -1,0 +1,6 @@
+namespace ZK.Service.NSwag
+{
+    public enum BesuchOptionEnum
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZK.Service.NSwag
+{
+    public enum PersonZeitzoneTypEnum
+    {
+        AnlagenEinstellungen = 0,
+
+        PersonIndividuell = 1,
+    }
+}

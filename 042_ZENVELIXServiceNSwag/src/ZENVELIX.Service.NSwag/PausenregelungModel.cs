@@ -1,0 +1,6 @@
+namespace ZENVELIX.Service.NSwag
+{
+    public partial class PausenregelungModel : DefaultModel
+    {
+    }
+}
