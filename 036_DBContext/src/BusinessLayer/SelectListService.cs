@@ -1,5 +1,5 @@
 using System;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Linq;
 using System.Reflection;
 using AutoMapper;
@@ -189,7 +189,7 @@ public class SelectListService : ISelectListService
                 "SELECT e.* FROM SelectListEntries e, SelectListsSelectListEntries se " +
                 "  WHERE e.SelectListEntryId = se.SelectListEntryId AND se.SelectListId = @selectListId";
 
-            var selListIdParameter = new SqlParameter("selectListId", selectListId);
+            var selListIdParameter = new SQLiteParameter("selectListId", selectListId);
 
             var query = ctx.SelectListEntries.SqlQuery(sql, selListIdParameter).ToList();
 

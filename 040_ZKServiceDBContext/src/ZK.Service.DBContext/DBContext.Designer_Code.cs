@@ -470,6 +470,12 @@ namespace ZK.Service.DBContext
 
 		public TimeSpan? UHRZEIT
 		{
+			get { return UHRZEIT_TEXT == null ? (TimeSpan?)null : TimeSpan.Parse(UHRZEIT_TEXT, System.Globalization.CultureInfo.InvariantCulture); }
+			set { UHRZEIT_TEXT = value?.ToString("c", System.Globalization.CultureInfo.InvariantCulture); }
+		}
+
+		public string UHRZEIT_TEXT
+		{
 			get;
 			set;
 		}
@@ -807,6 +813,12 @@ namespace ZK.Service.DBContext
 		}
 
 		public string TYP
+		{
+			get;
+			set;
+		}
+
+		public string BESCHREIBUNG
 		{
 			get;
 			set;

@@ -1,8 +1,8 @@
 using AutoMapper;
 using System;
-using CYSAREX.Management.Lib.BusinessLayer.Interfaces.Enums;
-using CYSAREX.Management.Lib.BusinessLayer.Interfaces.Models;
-using CYSAREX.Management.Lib.DBContext;
+using TS.Management.Lib.BusinessLayer.Interfaces.Enums;
+using TS.Management.Lib.BusinessLayer.Interfaces.Models;
+using TS.Management.Lib.DBContext;
 using CYSAREX.Management.WebApp.Models.RegisterDevice;
 using CYSAREX.Management.WebApp.Models.Terminal;
 

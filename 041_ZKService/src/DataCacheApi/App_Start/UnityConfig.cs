@@ -1,7 +1,6 @@
 using System;
 using RENBETIX.Extensions;
 using Unity;
-using Unity.AspNet.WebApi;
 using Unity.Injection;
 using AutoMapper;
 using ZK.Service.BusinessLayer.Interfaces;

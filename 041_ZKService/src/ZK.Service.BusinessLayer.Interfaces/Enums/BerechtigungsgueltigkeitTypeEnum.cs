@@ -5,6 +5,7 @@ namespace ZK.Service.BusinessLayer.Interfaces.Enums
         Stunden = 0,
         Heute = 1,
         TageUhrzeit = 2,
-        Immer = 3
+        Immer = 3,
+        Anlage = 5
     }
 }

@@ -25,6 +25,18 @@ namespace ZK.Service.BusinessLayer.Interfaces.Enums
         /// <summary>
         /// Anlageneinstellungen
         /// </summary>
-        AnlagenEinstellungen = 5
+        AnlagenEinstellungen = 5,
+        /// <summary>
+        /// Gültigkeitsdauer
+        /// </summary>
+        Dauer = 6,
+        /// <summary>
+        /// Zusätzliche Gültigkeitsdauer
+        /// </summary>
+        ZusaetzlicheDauer = 7,
+        /// <summary>
+        /// Individuelle Gültigkeitsdauer
+        /// </summary>
+        Individuell = 8
     }
 }

@@ -5,6 +5,7 @@ namespace ZK.Service.BusinessLayer.Interfaces.Enums
     [Flags]
     public enum SondertagTypeEnum
     {
+        Werktag        = 0   ,
         Feiertag       = 1   ,
         HalberFeiertag = 1<<1, //2,
         Sondertag1     = 1<<2, //4,

@@ -3,6 +3,7 @@ namespace ZK.Service.Enums
     public enum AuthModeEnum
     {
         IDM = 0,
-        AuthSecret = 1
+        AuthSecret = 1,
+        IdentityManagement = IDM
     }
 }

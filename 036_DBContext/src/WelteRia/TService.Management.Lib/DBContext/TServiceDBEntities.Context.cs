@@ -4,19 +4,97 @@ namespace TS.Management.Lib.DBContext
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
+    using System.Data.Entity.ModelConfiguration.Conventions;
+    using System.IO;
     using System.Data.Entity.Validation;
     using System.Linq;
     
     public class TServiceDBEntities : DbContext
     {
+        private static readonly object _SchemaLock = new object();
+        private static bool _SchemaChecked;
+
+        static TServiceDBEntities()
+        {
+            Database.SetInitializer<TServiceDBEntities>(null);
+        }
+
         public TServiceDBEntities()
             : base("name=TServiceDBEntities")
         {
+            EnsureSchema();
         }
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
-            throw new UnintentionalCodeFirstException();
+            modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
+            modelBuilder.Conventions.Remove<StoreGeneratedIdentityKeyConvention>();
+
+            modelBuilder.Entity<AccessProfiles>().HasKey(e => e.AccessProfileID);
+            modelBuilder.Entity<AreaTimes>().HasKey(e => new { e.AccessProfileID, e.AreaZoneID, e.TimeZoneID });
+            modelBuilder.Entity<AreaZones>().HasKey(e => e.AreaZoneID);
+            modelBuilder.Entity<CalendarHoliday>().HasKey(e => e.CalendarHolidayID);
+            modelBuilder.Entity<Calendars>().HasKey(e => e.CalendarID);
+            modelBuilder.Entity<CardReaders>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<CurrentJobs>().HasKey(e => e.CurrentJobID);
+            modelBuilder.Entity<Doors>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<EnteredAreaZonesEntrances>().HasKey(e => new { e.EntranceID, e.AreaZoneID });
+            modelBuilder.Entity<Entrances>().HasKey(e => e.EntranceID);
+            modelBuilder.Entity<Hardware>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<Holidays>().HasKey(e => e.HolidayID);
+            modelBuilder.Entity<IDCards>().HasKey(e => e.CardCode);
+            modelBuilder.Entity<IDCardSetStates>().HasKey(e => new { e.CardCode, e.DeviceID });
+            modelBuilder.Entity<IdCardsSelectListEntries>().HasKey(e => new { e.CardCode, e.SelectListEntryID });
+            modelBuilder.Entity<Log>().HasKey(e => e.ID);
+            modelBuilder.Entity<LogDataCheck>().HasKey(e => e.ID);
+            modelBuilder.Entity<LogMessages>().HasKey(e => e.Message);
+            modelBuilder.Entity<LogMethods>().HasKey(e => e.Method);
+            modelBuilder.Entity<Presence>().HasKey(e => e.CardCode);
+            modelBuilder.Entity<SchedulerJobs>().HasKey(e => e.SchedulerJobID);
+            modelBuilder.Entity<SchedulerJobStates>().HasKey(e => e.SchedulerJobID);
+            modelBuilder.Entity<SelectListEntries>().HasKey(e => e.SelectListEntryID);
+            modelBuilder.Entity<SelectLists>().HasKey(e => e.SelectListID);
+            modelBuilder.Entity<SelectListsSelectListEntries>().HasKey(e => new { e.SelectListID, e.SelectListEntryID });
+            modelBuilder.Entity<SelectListsTerminals>().HasKey(e => new { e.DeviceID, e.SelectListID });
+            modelBuilder.Entity<StructureFields>().HasKey(e => new { e.StructureID, e.FieldPos });
+            modelBuilder.Entity<Structures>().HasKey(e => e.StructureID);
+            modelBuilder.Entity<SubTasksNowToDo>().HasKey(e => e.SubTaskID);
+            modelBuilder.Entity<TE>().HasKey(e => e.TEventID);
+            modelBuilder.Entity<TerminalAuthentication>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<Terminals>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<TerminalStates>().HasKey(e => e.DeviceID);
+            modelBuilder.Entity<TimeZoneIntervals>().HasKey(e => e.TimeIntervalID);
+            modelBuilder.Entity<TimeZones>().HasKey(e => e.TimeZoneID);
+            modelBuilder.Entity<TEExtended>().HasKey(e => new { e.TEventID, e.FieldName });
+            modelBuilder.Entity<TerminalStateDataHubs>().HasKey(e => new { e.DeviceID, e.ConnectionUrl });
+            modelBuilder.Entity<TerminalStateDataHubs>().Ignore(e => e.TELastMaxSendedDataHub);
+            modelBuilder.Entity<TerminalStateDataHubs>().Ignore(e => e.LastSendMessage);
+        }
+
+        /// <summary>
+        /// Legt beim ersten Zugriff die Tabellen aus TServiceDBEntities.sql an, wenn die Datenbank noch leer ist.
+        /// </summary>
+        private void EnsureSchema()
+        {
+            lock (_SchemaLock)
+            {
+                if (_SchemaChecked)
+                {
+                    return;
+                }
+
+                if (Database.SqlQuery<long>("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table'").Single() == 0)
+                {
+                    using (var stream = typeof(TServiceDBEntities).Assembly.GetManifestResourceStream("TS.Management.Lib.DBContext.TServiceDBEntities.sql"))
+                    using (var reader = new StreamReader(stream))
+                    {
+                        Database.ExecuteSqlCommand(reader.ReadToEnd());
+                    }
+                    _Log.Info("Datenbankschema angelegt.");
+                }
+
+                _SchemaChecked = true;
+            }
         }
     
         public virtual DbSet<AccessProfiles> AccessProfiles { get; set; }

@@ -1,7 +1,7 @@
 using System;
 using CYSAREX.Management.WebApp.BusinessLayer.Interfaces;
-using CYSAREX.SecurityHelperLib;
-using CYSAREX.SecurityHelperLib.TSWebService.Configuration;
+using TS.SecurityHelperLib;
+using TS.SecurityHelperLib.TSWebService.Configuration;
 using Unity.Lifetime;
 
 namespace CYSAREX.Management.WebApp.BusinessLayer.Services

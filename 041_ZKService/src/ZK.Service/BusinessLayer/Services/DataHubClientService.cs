@@ -129,7 +129,7 @@ namespace ZK.Service.BusinessLayer.Services
             }
 
             var dataHubClientService = new DataHubV2Client(dataHubConnection, _HttpClientFactory.CreateClient(UnityConfig.RenbetixHttpClientName), apModel.JWTToken, true);
-            return dataHubClientService.GetEvents(eventType: eventType, eventFrom: eventFrom, mandatPortalIdentityToken: apModel.MandantToken, latestOnly: latestOnly, identityToken: identityToken);
+            return dataHubClientService.GetEvents(eventType: eventType, eventFrom: eventFrom, mandantToken: apModel.MandantToken, latestOnly: latestOnly, identityToken: identityToken);
         }
     }
 }

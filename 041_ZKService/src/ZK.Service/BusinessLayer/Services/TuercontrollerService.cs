@@ -7,7 +7,7 @@ using RENBETIX.Extensions.BerechtigungsProfil.Results;
 using RENBETIX.Extensions.Notification.Abstracts.Models;
 using RENBETIX.Extensions.Signing.RSA.Abstracts.Models;
 using RENBETIX.Extensions.Signing.RSA.Services;
-using DataHub.Service.NSwag.Client;
+using DataHub.Service.NSwag;
 using IdentityManagement.Service.NSwag;
 using log4net;
 using Newtonsoft.Json;
@@ -773,7 +773,7 @@ namespace ZK.Service.BusinessLayer.Services
             }
             else
             {
-                externalTokenTuercontroller = _IdentityManagementClientService.GetDeviceIdentityTokenByMAT(tuercontrollerModel.RefTokenMat, withDetails: false);
+                externalTokenTuercontroller = _IdentityManagementClientService.GetDeviceIdentityTokenByMAT(tuercontrollerModel.RefTokenMat, includeNotActiveDeviceIdentities: false);
                 if(string.IsNullOrWhiteSpace(externalTokenTuercontroller))
                 {
                     _Log.Error($"SendBerechtigungprofilToDataHub TuercontrollerId='{tuercontrollerId}' {ServiceText._ErrorMsg_Tuercontroller_Sync_ExternalTokenNotFound}");
@@ -820,7 +820,7 @@ namespace ZK.Service.BusinessLayer.Services
             {
                 try
                 {
-                    DataModel lastSendedDataModel = _DataHubClientService.GetMessages(apModel, new Uri(dataHubServiceModel.ConnectionUrl), identityToken, nameof(BerechtigungprofilModel), lastDown: null, withData: true)
+                    DataModel lastSendedDataModel = _DataHubClientService.GetMessages(apModel, new Uri(dataHubServiceModel.ConnectionUrl), identityToken, nameof(BerechtigungprofilModel), messageFrom: null, latestOnly: true)
                                                                     .FirstOrDefault();
                     if (lastSendedDataModel != null)
                     {
@@ -840,10 +840,10 @@ namespace ZK.Service.BusinessLayer.Services
             }
 
             //jüngste verwenden
-            DataModel lastSendedDataModel = lastSendedDataModels.OrderByDescending(l => l.Sended)
+            DataModel latestSendedDataModel = lastSendedDataModels.OrderByDescending(l => l.Sended)
                                                                     .FirstOrDefault();
 
-            RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Models.BerechtigungprofilModel berechtigungsprofilModel = DeserializeJsonData(lastSendedDataModel);
+            RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Models.BerechtigungprofilModel berechtigungsprofilModel = DeserializeJsonData(latestSendedDataModel);
 
             var publicRsaKey = _RsaKeyVerwaltungService.GetPublicRsaKey(apModel);
 
@@ -1041,7 +1041,7 @@ namespace ZK.Service.BusinessLayer.Services
             }
             else
             {
-                toIdentityToken = _IdentityManagementClientService.GetDeviceIdentityTokenByMAT(tuercontrollerModel.RefTokenMat, withDetails: false);
+                toIdentityToken = _IdentityManagementClientService.GetDeviceIdentityTokenByMAT(tuercontrollerModel.RefTokenMat, includeNotActiveDeviceIdentities: false);
                 if (string.IsNullOrWhiteSpace(toIdentityToken))
                 {
                     _Log.Error($"SendPasswordResetToDataHub TuercontrollerId='{tuercontrollerId}' {ServiceText._ErrorMsg_Tuercontroller_SendResetPwd_ExternalTokenNotFound}");

@@ -1,0 +1,7 @@
+namespace TS.Management.Lib.BusinessLayer.Interfaces.Enums;
+
+public enum TerminalProtocolTypeEnum
+{
+    ITX,
+    DCF
+}

@@ -1,0 +1,7 @@
+namespace CYSAREX.Management.WebApp.BusinessLayer.Interfaces
+{
+    public interface IAuthenticationTSService
+    {
+        bool Authenticate(string username, string password);
+    }
+}

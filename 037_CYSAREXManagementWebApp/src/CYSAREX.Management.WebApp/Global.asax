@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="CYSAREX.Management.WebApp.MvcApplication" Language="C#" %>

@@ -1,0 +1,3 @@
+using ZK.Service.Attributes;
+
+[assembly: DBVersion("1.0")]

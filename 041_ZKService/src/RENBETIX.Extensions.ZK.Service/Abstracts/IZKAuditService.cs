@@ -1,0 +1,6 @@
+namespace RENBETIX.Extensions.ZK.Abstracts
+{
+    public interface IZKAuditService
+    {
+    }
+}

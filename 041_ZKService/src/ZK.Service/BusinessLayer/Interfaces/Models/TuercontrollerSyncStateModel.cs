@@ -1,0 +1,8 @@
+using System;
+
+namespace ZK.Service.BusinessLayer.Interfaces.Models
+{
+    public class TuercontrollerSyncStateModel
+    {
+    }
+}
