@@ -8,7 +8,6 @@ using RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Models;
 using RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil;
 using RENBETIX.Extensions.ZK.Abstracts.Models;
 using RENBETIX.TService;
-using RENBETIX.TService.BusinessLayer.Error;
 using RENBETIX.TService.BusinessLayer.Interface;
 using RENBETIX.TService.BusinessLayer.Service;
 using RENBETIX.TService.ComponentDataHub.Interfaces;

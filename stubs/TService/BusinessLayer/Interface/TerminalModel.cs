@@ -10,7 +10,7 @@ namespace RENBETIX.TService.BusinessLayer.Interface
 
         public TSDeviceTypes DeviceType { get; set; }
 
-        public string Protocol { get; set; }
+        public string Protocol { get; set; } = string.Empty;
 
         public string SerialNumber { get; set; }
 

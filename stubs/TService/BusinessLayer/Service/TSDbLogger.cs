@@ -14,7 +14,7 @@ namespace RENBETIX.TService.BusinessLayer.Service
         public long LogEvent(TSLogCategories category, string method, string message, int? deviceId = null, string protocol = null, string result = null, long duration = 0)
         {
             var logId = Interlocked.Increment(ref _LastLogId);
-            var text = $"[{logId}] {category} {method} Device={deviceId} Protocol={protocol} Result={result} Duration={duration}ms: {message}";
+            var text = $"[{logId}] {method} Device={deviceId} Protocol={protocol} Result={result} Duration={duration}ms: {message}";
 
             if (category.HasFlag(TSLogCategories.Error) || category.HasFlag(TSLogCategories.Exception))
             {

@@ -41,6 +41,7 @@ namespace RENBETIX.TService.PersistenceLayer.Service
             {
                 Version = zeProfilSchemaVersion,
                 MandantToken = mandantToken,
+                Identifikationsmodus = ZEIdentifikationsmodusEnum.UserToken,
                 Name = $"{terminal.DeviceType} {terminal.DeviceId}"
             };
             zeProfil.ZEMitarbeiterProfil.Version = zeMitarbeiterProfilSchemaVersion;

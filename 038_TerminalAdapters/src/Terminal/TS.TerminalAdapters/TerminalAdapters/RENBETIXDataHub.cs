@@ -3,7 +3,6 @@ using RENBETIX.Extensions.ZW.Abstracts.Models;
 using RENBETIX.TService.BusinessLayer.Interface;
 using RENBETIX.TService.ComponentDataHub.Interfaces;
 using RENBETIX.TService.ComponentDataHub.Interfaces.ClientServices;
-using RENBETIX.TService.ComponentDataHub.Models;
 using RENBETIX.TService.TerminalLayer.Models;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using RENBETIX.Extensions.ZEProfil.Abstracts.Models;
 using RENBETIX.Extensions.ZEProfil.XmlSchemas;
 using RENBETIX.Extensions.ZW.Abstracts.Models;
-using RENBETIX.Extensions.ZW.Abstracts.Models.Enums;
 using RENBETIX.TService.BusinessLayer.Interface;
 using RENBETIX.TService.BusinessLayer.Service;
 using RENBETIX.TService.ComponentDataHub.Interfaces;
@@ -23,7 +22,6 @@ using TService;
 
 using TS.TerminalAdapters.Interfaces.Enums;
 using TS.TerminalAdapters.Interfaces.Models;
-using TS.TerminalAdapters.Models;
 
 namespace TS.TerminalAdapters.TerminalAdapters
 {

@@ -1,6 +1,5 @@
 using RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Models;
 using RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Profil;
-using RENBETIX.Extensions.ZK.Abstracts.Application.Enums;
 using RENBETIX.TService.BusinessLayer.Interface;
 using RENBETIX.TService.BusinessLayer.Service;
 using RENBETIX.TService.ComponentDataHub.Interfaces;
@@ -8,13 +7,11 @@ using RENBETIX.TService.ComponentDataHub.Interfaces.ClientServices;
 using RENBETIX.TService.Configuration;
 using RENBETIX.TService.PersistenceLayer.Service;
 using RENBETIX.TService.TerminalLayer.Models;
-using DataHub.Client.Extensions;
 using DataHub.Service.NSwag;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using TService;
-using TS.TerminalAdapters.Interfaces.Batch.ZEProfil;
 using TS.TerminalAdapters.Interfaces.Enums;
 using TS.TerminalAdapters.Interfaces.Models;
 
