@@ -23,20 +23,11 @@ namespace CYSAREX.Management.WebApp.Tests
 
         public ManagementWebAppFixture()
         {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
-            var root = dir?.FullName ?? throw new InvalidOperationException("Backend.sln not found");
-            var app = Path.Combine(root, "037_CYSAREXManagementWebApp", "src", "CYSAREX.Management.WebApp");
+            var app = Path.Combine(Root, "037_CYSAREXManagementWebApp", "src", "CYSAREX.Management.WebApp");
             if (!File.Exists(Path.Combine(app, "bin", "CYSAREX.Management.WebApp.dll"))) throw new FileNotFoundException("web app not built", app);
 
-            var nativeLibrary = Path.Combine(app, "bin", "SQLite.Interop.dll");
-            if (RuntimeInformation.OSArchitecture != Architecture.X64 || !NativeLibrary.TryLoad(nativeLibrary, out _))
-            {
-                DatabaseSkipReason = $"SQLite database not available: the native library {nativeLibrary} (linux-x64) does not load on {RuntimeInformation.OSArchitecture}.";
-            }
-
             var startInfo = new ProcessStartInfo("bash") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var argument in new[] { Path.Combine(root, "scripts", "start-net48-app.sh"), app, "5400", _Scratch })
+            foreach (var argument in new[] { Path.Combine(Root, "scripts", "start-net48-app.sh"), app, "5400", _Scratch })
             {
                 startInfo.ArgumentList.Add(argument);
             }
@@ -59,8 +50,25 @@ namespace CYSAREX.Management.WebApp.Tests
             }
         }
 
-        /// <summary>Why the tests that need the SQLite database return early on this machine; null where they run.</summary>
-        public string DatabaseSkipReason { get; }
+        /// <summary>Why the tests that need the SQLite database are skipped on this machine; null where they run.</summary>
+        public static readonly string DatabaseSkipReason = FindDatabaseSkipReason();
+
+        private static string Root
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppContext.BaseDirectory);
+                while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
+                return dir?.FullName ?? throw new InvalidOperationException("Backend.sln not found");
+            }
+        }
+
+        private static string FindDatabaseSkipReason()
+        {
+            var nativeLibrary = Path.Combine(Root, "037_CYSAREXManagementWebApp", "src", "CYSAREX.Management.WebApp", "bin", "SQLite.Interop.dll");
+            if (RuntimeInformation.OSArchitecture == Architecture.X64 && NativeLibrary.TryLoad(nativeLibrary, out _)) return null;
+            return $"SQLite database not available: the EF6 SQLite provider's native library SQLite.Interop.dll ships for linux-x64 only and does not load on {RuntimeInformation.OSArchitecture}.";
+        }
 
         public void Dispose()
         {
@@ -71,6 +79,15 @@ namespace CYSAREX.Management.WebApp.Tests
             }
             _Process.Dispose();
             try { Directory.Delete(_Scratch, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>A test that needs the app's SQLite database: skipped with the reason where it cannot open.</summary>
+    public sealed class DatabaseFactAttribute : Xunit.FactAttribute
+    {
+        public DatabaseFactAttribute()
+        {
+            Skip = ManagementWebAppFixture.DatabaseSkipReason;
         }
     }
 }

@@ -45,10 +45,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.Contains("<h2>Terminals</h2>", await terminals.Content.ReadAsStringAsync());
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Index_ListsTerminals_MobileAppSerialGetsItsPrefix()
         {
-            if (Skipped()) return;
             await Login();
             var serial = NewSerial();
             await CreateTerminal("RENBETIXMobileApp", "Handy Lager", serial, true, "MobileApp/" + serial);
@@ -59,10 +58,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.Contains("<td>aktiv</td>", row);
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Create_SavesTerminal_EmptyDescriptionRefused()
         {
-            if (Skipped()) return;
             await Login();
             await CreateTerminal("Timi2LAN", "Kantine", NewSerial(), true);
 
@@ -73,10 +71,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.DoesNotContain(serial, await Page("/Terminal"));
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Edit_PauseSelectListOnAndOff()
         {
-            if (Skipped()) return;
             await Login();
             var serial = NewSerial();
             var deviceId = await CreateTerminal("Timi2LAN", "Eingang", serial, true);
@@ -94,10 +91,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.DoesNotContain("checked=\"checked\" id=\"PauseFGEnabled\"", edit);
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Enable_DisabledTerminalBecomesActive()
         {
-            if (Skipped()) return;
             await Login();
             var serial = NewSerial();
             var deviceId = await CreateTerminal("CTITC2", "Werkstatt", serial, false);
@@ -106,10 +102,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.Contains("<td>aktiv</td>", Row(await Page($"/Terminal/Enable?deviceId={deviceId}"), serial));
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Disable_ActiveTerminalBecomesDisabled()
         {
-            if (Skipped()) return;
             await Login();
             var serial = NewSerial();
             var deviceId = await CreateTerminal("CTIKFS2", "Lager", serial, true);
@@ -117,10 +112,9 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.Contains("<td>deaktiviert</td>", Row(await Page($"/Terminal/Disable?deviceId={deviceId}"), serial));
         }
 
-        [Fact]
+        [DatabaseFact]
         public async Task Delete_RemovesTerminal()
         {
-            if (Skipped()) return;
             await Login();
             var serial = NewSerial();
             var deviceId = await CreateTerminal("RENBETIXKaro", "Empfang", serial, true);
@@ -129,13 +123,6 @@ namespace CYSAREX.Management.WebApp.Tests
             Assert.DoesNotContain(serial, await Page("/Terminal"));
         }
 
-        private bool Skipped()
-        {
-            if (_Fixture.DatabaseSkipReason == null) return false;
-            _Output.WriteLine("Skipped: " + _Fixture.DatabaseSkipReason);
-            Console.WriteLine("Skipped: " + _Fixture.DatabaseSkipReason);
-            return true;
-        }
 
         private static string NewSerial() => "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
