@@ -221,14 +221,14 @@ namespace ZK.Service.BusinessLayer.Services
 
             query = query.Where(bereich => bereich.S_REFID_MANDANT == refIdMandant);
 
-            IQueryable<TabPersonAnwesenheitsbereichQueryModel> personenAnwesenheitenQuery = query.Select(bereich => new TabPersonAnwesenheitsbereichQueryModel
+            IQueryable<TabPersonAnwesenheitsbereichQueryModel> personenAnwesenheitenQuery = query.AsEnumerable().Select(bereich => new TabPersonAnwesenheitsbereichQueryModel
             {
                 PersonAnwesenheitsbereich = bereich,
                 PersonAnwesenheitCheckin = dbContext.TAB_PERSON_ANWESENHEITCHECKIN.Where(t =>
                         t.REFID_PERSON == bereich.REFID_PERSON
                     ).OrderByDescending(t => t.CHECKIN)
                     .FirstOrDefault()
-            });
+            }).AsQueryable();
 
             return personenAnwesenheitenQuery;
         }
