@@ -69,6 +69,15 @@ namespace ZK.Service.Tests
             var eingangLager = await _Zk.Post("api/Eingang/Add", new { Name = "Topologie Eingang Lager", Kuerzel = "ELA", RefIdTuercontroller = Id(lager), Typ = "Online" });
             Assert.Equal("\"TCK\"", (await _Zk.Post($"api/TuercontrollerTypCategorie/GetTypCategorieForEingang?eingangId={Id(eingangTor)}")).ToJsonString());
 
+            var immer = await _Zk.Zeitzone("Immer");
+            await _Zk.Post("api/Betriebsmodus/Add", new { RefIdZeitzone = immer, RefIdEingang = Id(eingangTor), Betriebsmodus = 1, GueltigVon = "2026-06-01T00:00:00", GueltigBis = "2026-06-30T00:00:00" });
+            await _Zk.Post("api/Betriebsmodus/Add", new { RefIdZeitzone = immer, RefIdEingang = Id(eingangLager), Betriebsmodus = 2 });
+            Assert.Contains("Bis Datum ist früher als Von Datum.", await _Zk.Refused(HttpStatusCode.InternalServerError, "api/Betriebsmodus/Add",
+                new { RefIdZeitzone = immer, RefIdEingang = Id(eingangTor), Betriebsmodus = 2, GueltigVon = "2026-06-30T00:00:00", GueltigBis = "2026-06-01T00:00:00" }));
+            var modi = (await _Zk.Post("api/Betriebsmodus/GetAll")).AsArray();
+            Assert.Contains(modi, m => (string)m["RefIdEingang"] == Id(eingangTor).ToString() && (int)m["Betriebsmodus"] == 1 && ((string)m["GueltigBis"]).StartsWith("2026-06-30"));
+            Assert.Contains(modi, m => (string)m["RefIdEingang"] == Id(eingangLager).ToString() && (int)m["Betriebsmodus"] == 2);
+
             var gruppe = await _Zk.Post("api/Einganggruppe/Add", new { Name = "Topologie Gruppe", Kuerzel = "TG", Typ = "Online" });
             await _Zk.Post("api/EingangEinganggruppe/AssignEingaenge", new[] { new { RefIdEingang = Id(eingangTor), RefIdEinganggruppe = Id(gruppe) } });
             await _Zk.Refused(HttpStatusCode.InternalServerError, "api/EingangEinganggruppe/AssignEingaenge", new[] { new { RefIdEingang = Id(eingangLager), RefIdEinganggruppe = Id(gruppe) } });
