@@ -5,24 +5,19 @@ namespace TS.Management.Lib.DBContext
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     using System.Data.Entity.ModelConfiguration.Conventions;
-    using System.IO;
     using System.Data.Entity.Validation;
     using System.Linq;
     
     public class TServiceDBEntities : DbContext
     {
-        private static readonly object _SchemaLock = new object();
-        private static bool _SchemaChecked;
-
         static TServiceDBEntities()
         {
-            Database.SetInitializer<TServiceDBEntities>(null);
+            Database.SetInitializer(new TServiceDBEntitiesInitializer());
         }
 
         public TServiceDBEntities()
             : base("name=TServiceDBEntities")
         {
-            EnsureSchema();
         }
     
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
@@ -69,32 +64,6 @@ namespace TS.Management.Lib.DBContext
             modelBuilder.Entity<TerminalStateDataHubs>().HasKey(e => new { e.DeviceID, e.ConnectionUrl });
             modelBuilder.Entity<TerminalStateDataHubs>().Ignore(e => e.TELastMaxSendedDataHub);
             modelBuilder.Entity<TerminalStateDataHubs>().Ignore(e => e.LastSendMessage);
-        }
-
-        /// <summary>
-        /// Legt beim ersten Zugriff die Tabellen aus TServiceDBEntities.sql an, wenn die Datenbank noch leer ist.
-        /// </summary>
-        private void EnsureSchema()
-        {
-            lock (_SchemaLock)
-            {
-                if (_SchemaChecked)
-                {
-                    return;
-                }
-
-                if (Database.SqlQuery<long>("SELECT COUNT(*) FROM sqlite_master WHERE type = 'table'").Single() == 0)
-                {
-                    using (var stream = typeof(TServiceDBEntities).Assembly.GetManifestResourceStream("TS.Management.Lib.DBContext.TServiceDBEntities.sql"))
-                    using (var reader = new StreamReader(stream))
-                    {
-                        Database.ExecuteSqlCommand(reader.ReadToEnd());
-                    }
-                    _Log.Info("Datenbankschema angelegt.");
-                }
-
-                _SchemaChecked = true;
-            }
         }
     
         public virtual DbSet<AccessProfiles> AccessProfiles { get; set; }
