@@ -1,85 +1,48 @@
 using System;
-using System.Diagnostics;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Runtime.InteropServices;
-using System.Threading;
+using Backend.Tests;
 
 namespace CYSAREX.Management.WebApp.Tests
 {
     /// <summary>
-    /// CYSAREX.Management.WebApp started as its users start it: scripts/start-net48-app.sh (nginx + fastcgi-mono-server4 under Mono)
-    /// on 127.0.0.1:5400, with the login of its Web.config.
+    /// CYSAREX.Management.WebApp started as its users start it (see <see cref="Net48AppHost"/>), with the login of its Web.config
+    /// and a new database in the App_Data of its copy.
     /// </summary>
     public sealed class ManagementWebAppFixture : IDisposable
     {
-        public const string BaseUrl = "http://127.0.0.1:5400";
+        public const string AppFolder = "037_CYSAREXManagementWebApp/src/CYSAREX.Management.WebApp";
         public const string Username = "TSAdmin";
         public const string Password = "renbetix";
 
-        private readonly Process _Process;
-        private readonly string _Scratch = Directory.CreateTempSubdirectory("cysarex-webapp-").FullName;
+        private readonly Net48AppHost _App;
 
         public ManagementWebAppFixture()
         {
-            var app = Path.Combine(Root, "037_CYSAREXManagementWebApp", "src", "CYSAREX.Management.WebApp");
-            if (!File.Exists(Path.Combine(app, "bin", "CYSAREX.Management.WebApp.dll"))) throw new FileNotFoundException("web app not built", app);
+            if (!File.Exists(Path.Combine(Net48AppHost.RepoRoot, AppFolder, "bin", "CYSAREX.Management.WebApp.dll"))) throw new FileNotFoundException("web app not built", AppFolder);
 
-            var startInfo = new ProcessStartInfo("bash") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            foreach (var argument in new[] { Path.Combine(Root, "scripts", "start-net48-app.sh"), app, "5400", _Scratch })
-            {
-                startInfo.ArgumentList.Add(argument);
-            }
-            _Process = Process.Start(startInfo);
-            _Process.BeginOutputReadLine();
-            _Process.BeginErrorReadLine();
-
+            _App = new Net48AppHost(AppFolder, new Dictionary<string, string>());
             using var http = new HttpClient();
-            var until = DateTime.UtcNow.AddSeconds(120);
-            while (true)
-            {
-                if (_Process.HasExited) throw new InvalidOperationException("start script exited");
-                try
-                {
-                    if (http.GetAsync(BaseUrl + "/Account/Login").Result.StatusCode == HttpStatusCode.OK) break;
-                }
-                catch (AggregateException) { }
-                if (DateTime.UtcNow > until) throw new TimeoutException("web app did not answer on " + BaseUrl);
-                Thread.Sleep(500);
-            }
+            var login = _App.SendUntilAnswered(http, () => new HttpRequestMessage(HttpMethod.Get, BaseUrl + "/Account/Login")).GetAwaiter().GetResult();
+            if (login.StatusCode != HttpStatusCode.OK) throw new InvalidOperationException($"login page answered {login.StatusCode}:\n{_App.Log}");
         }
+
+        public string BaseUrl => _App.BaseUrl;
 
         /// <summary>Why the tests that need the SQLite database are skipped on this machine; null where they run.</summary>
         public static readonly string DatabaseSkipReason = FindDatabaseSkipReason();
 
-        private static string Root
-        {
-            get
-            {
-                var dir = new DirectoryInfo(AppContext.BaseDirectory);
-                while (dir != null && !File.Exists(Path.Combine(dir.FullName, "Backend.sln"))) dir = dir.Parent;
-                return dir?.FullName ?? throw new InvalidOperationException("Backend.sln not found");
-            }
-        }
-
         private static string FindDatabaseSkipReason()
         {
-            var nativeLibrary = Path.Combine(Root, "037_CYSAREXManagementWebApp", "src", "CYSAREX.Management.WebApp", "bin", "SQLite.Interop.dll");
+            var nativeLibrary = Path.Combine(Net48AppHost.RepoRoot, AppFolder, "bin", "SQLite.Interop.dll");
             if (RuntimeInformation.OSArchitecture == Architecture.X64 && NativeLibrary.TryLoad(nativeLibrary, out _)) return null;
             return $"SQLite database not available: the EF6 SQLite provider's native library SQLite.Interop.dll ships for linux-x64 only and does not load on {RuntimeInformation.OSArchitecture}.";
         }
 
-        public void Dispose()
-        {
-            if (!_Process.HasExited)
-            {
-                _Process.Kill(true);
-                _Process.WaitForExit(10000);
-            }
-            _Process.Dispose();
-            try { Directory.Delete(_Scratch, true); } catch (IOException) { }
-        }
+        public void Dispose() => _App?.Dispose();
     }
 
     /// <summary>A test that needs the app's SQLite database: skipped with the reason where it cannot open.</summary>

@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace CYSAREX.Management.WebApp.Tests
 {
@@ -14,17 +13,11 @@ namespace CYSAREX.Management.WebApp.Tests
     /// </summary>
     public class TerminalJobTests : IClassFixture<ManagementWebAppFixture>
     {
-        private readonly ManagementWebAppFixture _Fixture;
-        private readonly ITestOutputHelper _Output;
-        private readonly HttpClient _Http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false })
-        {
-            BaseAddress = new Uri(ManagementWebAppFixture.BaseUrl)
-        };
+        private readonly HttpClient _Http;
 
-        public TerminalJobTests(ManagementWebAppFixture fixture, ITestOutputHelper output)
+        public TerminalJobTests(ManagementWebAppFixture fixture)
         {
-            _Fixture = fixture;
-            _Output = output;
+            _Http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(fixture.BaseUrl) };
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using Backend.Tests;
 using System;
 using System.IO;
 using System.Linq;
@@ -154,7 +155,7 @@ namespace ZK.Service.Tests
             var xml = XDocument.Load(new MemoryStream(dokument));
             var version = ((string)xml.Root.Attribute("Version")).Split('.')[0];
             var schemas = new XmlSchemaSet();
-            schemas.Add(null, Path.Combine(ZkServiceHost.RepoRoot, "019_RENBETIXExtensionsBerechtigungsP/src/XmlSchemas/TC/RENBETIX.Extensions.BerechtigungsProfil/XmlSchemas/TC", $"BerechtigungsprofilV{version}.xsd"));
+            schemas.Add(null, Path.Combine(Net48AppHost.RepoRoot, "019_RENBETIXExtensionsBerechtigungsP/src/XmlSchemas/TC/RENBETIX.Extensions.BerechtigungsProfil/XmlSchemas/TC", $"BerechtigungsprofilV{version}.xsd"));
             xml.Validate(schemas, (s, e) => Assert.Fail(e.Message));
             return xml;
         }

@@ -1,3 +1,4 @@
+using Backend.Tests;
 using Microsoft.Data.Sqlite;
 using System;
 using System.Collections.Generic;
@@ -30,11 +31,11 @@ namespace ZK.Service.Tests
                 {
                     connection.Open();
                     var command = connection.CreateCommand();
-                    command.CommandText = File.ReadAllText(Path.Combine(ZkServiceHost.RepoRoot, "040_ZKServiceDBContext/src/ZK.Service.DBContext/DBContext/ZKDBEntities.sql"))
+                    command.CommandText = File.ReadAllText(Path.Combine(Net48AppHost.RepoRoot, "040_ZKServiceDBContext/src/ZK.Service.DBContext/DBContext/ZKDBEntities.sql"))
                         + ";\nUPDATE TAB_SYSTEM SET DB_SCHEMA_VERSION = '0.9';";
                     command.ExecuteNonQuery();
                 }
-                using (var zk = new ZkServiceHost(new Dictionary<string, string> { ["AuthSecret"] = "s3cret" }, database))
+                using (var zk = ZkServiceHost.Start(new Dictionary<string, string> { ["AuthSecret"] = "s3cret" }, database))
                 using (var http = new HttpClient())
                 {
                     var answer = await zk.SendUntilAnswered(http, () =>

@@ -40,7 +40,7 @@ namespace ZK.Service.Tests
                 {
                     ["Services__1__ConnectionUrl"] = DataHub.BaseUrl + "/"
                 }, identityServicesPort);
-                Zk = new ZkServiceHost(IdmSettings(IdentityServices.BaseUrl));
+                Zk = ZkServiceHost.Start(IdmSettings(IdentityServices.BaseUrl));
                 Http = new HttpClient { BaseAddress = new Uri(Zk.BaseUrl), Timeout = TimeSpan.FromMinutes(3) };
 
                 ScriptMatJwt = Authenticate("AuthenticateMATV2", new { MandantAccessTokenSecret = "Script.MAT.Secret", MandantToken });
@@ -71,7 +71,7 @@ namespace ZK.Service.Tests
 
         public ProgramProcess IdentityServices { get; }
 
-        public ZkServiceHost Zk { get; }
+        public Net48AppHost Zk { get; }
 
         public HttpClient Http { get; }
 

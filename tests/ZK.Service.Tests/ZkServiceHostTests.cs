@@ -13,7 +13,7 @@ namespace ZK.Service.Tests
         {
             var settings = ZkServiceFixture.IdmSettings("http://127.0.0.1:9");
             var unreachableDatabase = Path.Combine(Path.GetTempPath(), "zk-service-test-missing-folder", "ZK.db");
-            using (var zk = new ZkServiceHost(settings, unreachableDatabase))
+            using (var zk = ZkServiceHost.Start(settings, unreachableDatabase))
             using (var http = new HttpClient())
             {
                 var answer = await http.PostAsync(zk.BaseUrl + "/api/Health/Check", new StringContent(""));
