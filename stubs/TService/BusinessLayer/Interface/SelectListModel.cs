@@ -1,4 +1,4 @@
-// Stands in for RENBETIX.TService.BusinessLayer.Interface.SelectListModel, EntranceModel and MappingTEExtendedModel of the TService host (absent): a select list of a terminal, an entrance, a mapping of an input to a TE column.
+// Stands in for RENBETIX.TService.BusinessLayer.Interface.SelectListModel, EntranceModel and MappingTEExtendedModel of the TService host (absent): a select list of a terminal, an entrance of a terminal, a mapping of an input to a TE column.
 using System.Collections.Generic;
 
 namespace RENBETIX.TService.BusinessLayer.Interface
@@ -15,6 +15,8 @@ namespace RENBETIX.TService.BusinessLayer.Interface
     public class EntranceModel
     {
         public int EntranceId { get; set; }
+
+        public int DeviceId { get; set; }
 
         public int? RefDoorDeviceId { get; set; }
 
