@@ -111,6 +111,7 @@ namespace DataHub.Service.Tests
                         Row("KeepLatest", "id1", DataDirectionEnum.Event, old.AddDays(-1), "keeplatest-older"),
                         Row("KeepLatest", "id1", DataDirectionEnum.Event, old, "keeplatest-latest-id1"),
                         Row("KeepLatest", "id2", DataDirectionEnum.Event, old, "keeplatest-latest-id2"),
+                        Row("KeepLatest", "id1", DataDirectionEnum.Message, old.AddDays(-1), "keeplatest-old-message"),
                         Row("KeepAll", "id1", DataDirectionEnum.Event, old, "keepall-old"),
                         Row("Other", "id1", DataDirectionEnum.Event, old, "other-old"));
                     db.SaveChanges();
@@ -118,7 +119,7 @@ namespace DataHub.Service.Tests
                     scope.ServiceProvider.GetRequiredService<IDataHubService>().CleanUp();
 
                     var left = scope.ServiceProvider.GetRequiredService<ReadOnlyDBContext>().TabDataStores.Select(d => d.Data).OrderBy(d => d).ToArray();
-                    Assert.Equal(new[] { "delete-new-event", "delete-old-message", "keepall-old", "keeplatest-latest-id1", "keeplatest-latest-id2", "other-old" }, left);
+                    Assert.Equal(new[] { "delete-new-event", "delete-old-message", "keepall-old", "keeplatest-latest-id1", "keeplatest-latest-id2", "keeplatest-old-message", "other-old" }, left);
                 }
             }
             finally

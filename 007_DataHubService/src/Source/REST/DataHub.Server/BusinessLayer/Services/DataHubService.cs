@@ -548,16 +548,16 @@ namespace DataHub.Service.BusinessLayer.Services
                     {
                         // Liste der letzte Ereignisse je Gruppe ermitteln
                         var latestByGroup = _dbContext.TabDataStores
-                            .Where(d => d.Type == cleanupSettings.Type)
+                            .Where(d => d.Type == cleanupSettings.Type && d.Direction == (int)cleanupSettings.Direction)
                             .Select(d => new { d.Mandanttoken, d.Identitytoken })
                             .Distinct()
                             .Select(k => _dbContext.TabDataStores
-                                .Where(d2 => d2.Mandanttoken == k.Mandanttoken && d2.Identitytoken == k.Identitytoken && d2.Type == cleanupSettings.Type)
+                                .Where(d2 => d2.Mandanttoken == k.Mandanttoken && d2.Identitytoken == k.Identitytoken && d2.Type == cleanupSettings.Type && d2.Direction == (int)cleanupSettings.Direction)
                                 .OrderByDescending(d => d.Sended).First().Id);
 
                         // älter als Anzahl Aufbewahrung
                         var oldestnotLatest = _dbContext.TabDataStores
-                            .Where(d => d.Type == cleanupSettings.Type && d.Sended < olderThan && !latestByGroup.Contains(d.Id))
+                            .Where(d => d.Type == cleanupSettings.Type && d.Direction == (int)cleanupSettings.Direction && d.Sended < olderThan && !latestByGroup.Contains(d.Id))
                             .ToList();
 
                         _dbContext.TabDataStores.RemoveRange(oldestnotLatest);
