@@ -48,7 +48,7 @@ namespace RENBETIX.Extensions.ZW.Abstracts.Services
         /// </returns>
         private static DateTimeOffset CreateCustomZeitstempel(DateTimeOffset sourceDto)
         {
-            var localOffset = DateTimeOffset.Now.Offset;
+            var localOffset = TimeZoneInfo.Local.GetUtcOffset(sourceDto.DateTime);
             return new DateTimeOffset(
                 sourceDto.Year,
                 sourceDto.Month,
