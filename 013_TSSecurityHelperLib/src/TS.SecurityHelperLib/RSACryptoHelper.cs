@@ -117,10 +117,10 @@ namespace TS.SecurityHelperLib
                 throw new ArgumentNullException(nameof(containerName));
             }
 
-            var everyoneFullAccess = new CryptoKeyAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), CryptoKeyRights.FullControl, AccessControlType.Allow);
+            var currentUserFullAccess = new CryptoKeyAccessRule(WindowsIdentity.GetCurrent().User, CryptoKeyRights.FullControl, AccessControlType.Allow);
             var keyAccess = new CryptoKeySecurity();
 
-            keyAccess.SetAccessRule(everyoneFullAccess);
+            keyAccess.SetAccessRule(currentUserFullAccess);
 
             return new CspParameters
             {
