@@ -10,7 +10,7 @@ namespace TS.SecurityHelperLib
     public static class SecurityHelper
     {
         private static readonly string _KeyContainerName = "TServiceCTITC";
-        private static readonly int _KeySize = 1024;
+        private static readonly int _KeySize = 2048;
 
         /// <summary>
         /// returns the Hashbyte Array of a password crypted with SHA512
