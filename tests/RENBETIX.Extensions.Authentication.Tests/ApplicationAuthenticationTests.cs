@@ -20,14 +20,14 @@ namespace RENBETIX.Extensions.Authentication.Tests
         private const string AppName = "Tests.App";
         private const string MandantToken = "Tests.Mandant";
 
-        private static ProgramProcess StartIdentityServices(int tokenLifetimeMinutes) =>
+        private static ProgramProcess StartIdentityServices(int tokenLifetimeMinutes, int port = 0) =>
             new ProgramProcess(ProgramProcess.Program("stubs/IdentityServices", "IdentityServices"), new Dictionary<string, string>
             {
                 ["TokenLifetimeMinutes"] = tokenLifetimeMinutes.ToString(),
                 ["Applications__0__AppKey"] = AppKey,
                 ["Applications__0__AppName"] = AppName,
                 ["Applications__0__MandantToken"] = MandantToken
-            });
+            }, port);
 
         private static ServiceProvider CreateProgramServices(Uri authenticationServiceUrl)
         {
@@ -85,6 +85,24 @@ namespace RENBETIX.Extensions.Authentication.Tests
             Assert.NotEqual(jwt, refreshed);
             var session = new JwtSecurityTokenHandler().ReadJwtToken(jwt).GetClaimFromJWT("AuthSessionToken");
             Assert.Equal(session, new JwtSecurityTokenHandler().ReadJwtToken(refreshed).GetClaimFromJWT("AuthSessionToken"));
+        }
+
+        [Fact]
+        public void GetCachedJwt_RefreshRefusedAfterTheServiceRestarted_LogsInWithTheCredentialsAgain()
+        {
+            var port = ProgramProcess.FreePort();
+            using var provider = CreateProgramServices(new Uri($"http://127.0.0.1:{port}/"));
+            var cachedJwtHandler = provider.GetRequiredService<IApplicationAuthenticationGetCachedJwtHandler>();
+            string jwt;
+            using (StartIdentityServices(480, port))
+            {
+                jwt = cachedJwtHandler.GetCachedJwt();
+            }
+
+            using (StartIdentityServices(480, port))
+            {
+                Assert.NotEqual(jwt, cachedJwtHandler.GetCachedJwt());
+            }
         }
     }
 }

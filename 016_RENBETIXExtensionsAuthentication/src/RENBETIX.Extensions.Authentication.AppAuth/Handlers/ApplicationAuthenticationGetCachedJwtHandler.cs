@@ -70,7 +70,16 @@ namespace RENBETIX.Extensions.Authentication.Handlers
                 // Se já existe um JWT em cache apenas faz a atualização (refresh) dele.
                 else
                 {
-                    _AppJwtToken = applicationAuthenticationHandler.GetJwtToken(_AppJwtToken);
+                    try
+                    {
+                        _AppJwtToken = applicationAuthenticationHandler.GetJwtToken(_AppJwtToken);
+                    }
+                    catch (Exception ex)
+                    {
+                        _Logger.LogWarning(ex, "JWT refresh failed, authenticating with credentials.");
+                        _AppJwtToken = null;
+                        _AppJwtToken = applicationAuthenticationHandler.GetJwtToken(_AppName, _AppKey);
+                    }
                 }
 
                 if (string.IsNullOrWhiteSpace(_AppJwtToken))
