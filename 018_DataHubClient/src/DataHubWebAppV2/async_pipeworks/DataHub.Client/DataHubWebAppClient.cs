@@ -43,7 +43,7 @@ namespace DataHub.Client
             serviceProvider.CustomizeHttpClient<DataHubWebAppClient, IDataHubWebAppHttpClientBuilder>(httpClient);
 
             _HttpClient = httpClient;
-            _DataHubWebAppUrl = httpClient.BaseAddress.ToString();
+            _DataHubWebAppUrl = httpClient.BaseAddress.ToString().TrimEnd('/');
         }
 
         /// <summary>
