@@ -200,6 +200,11 @@ namespace RENBETIX.Extensions.BerechtigungsProfil.Tests
 
             Assert.Null(regelResult.Berechtigungsprofil);
             Assert.Contains(regelResult.Messages, m => m.Level == EnumValidationMessageLevel.Error && m.Message.Contains("'7'") && m.Message.Contains("'E-9'"));
+
+            LoadResult ohneVersion = BerechtigungsprofilDokument.Load(Encoding.UTF8.GetBytes("<Berechtigungsprofil><Kalender /></Berechtigungsprofil>"), true);
+
+            Assert.Null(ohneVersion.Berechtigungsprofil);
+            Assert.Contains(ohneVersion.Messages, m => m.Level == EnumValidationMessageLevel.Error);
         }
 
         [Theory]

@@ -149,7 +149,14 @@ namespace RENBETIX.Extensions.BerechtigungsProfil
                 // OPTIONAL: Validate XML-Schema
                 if (isEnabledSchemaValidation)
                 {
-                    allMsgs.AddRange(ValidateXDocument(xDocument));
+                    try
+                    {
+                        allMsgs.AddRange(ValidateXDocument(xDocument));
+                    }
+                    catch (Exception ex)
+                    {
+                        allMsgs.Add(new ValidationMessage() { Code = 1, Message = ex.Message, Level = EnumValidationMessageLevel.Error });
+                    }
                     if (allMsgs.Count(vm => vm.Level == EnumValidationMessageLevel.Error) > 0)
                     {
                         return new LoadResult(null, allMsgs);
@@ -301,8 +308,6 @@ namespace RENBETIX.Extensions.BerechtigungsProfil
             {
                 throw new ArgumentNullException("ValidateXMLSchema");
             }
-            _SchemaValidationErrorMsgList = null;
-            _SchemaValidationErrorMsgList = new List<ValidationMessage>();
 
             Assembly assembly = Assembly.GetExecutingAssembly();
             string schemaFileName = GetXsdFileNameForSchemaVersion(GetXDocumentsVersion(xDocument));
@@ -322,12 +327,9 @@ namespace RENBETIX.Extensions.BerechtigungsProfil
                 {
                     _SchemaValidationErrorMsgList = null;
                     _SchemaValidationErrorMsgList = new List<ValidationMessage>();
-                }
 
-                xDocument.Validate(xmlSchemaSet, validationHandler);
+                    xDocument.Validate(xmlSchemaSet, validationHandler);
 
-                lock (_SchemaValidationErrorMsgListLock)
-                {
                     return _SchemaValidationErrorMsgList;
                 }
             }
