@@ -33,7 +33,7 @@ namespace RENBETIX.Extensions.Tests
             DateTimeOffset result = TCEreignisModelService.ParseEreigniszeit(new TCEreignisModel { EreignisZeitDTO = dto, EreignisZeit = "x" }, false);
 
             Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), result.DateTime);
-            Assert.Equal(DateTimeOffset.Now.Offset, result.Offset);
+            Assert.Equal(TimeZoneInfo.Local.GetUtcOffset(new DateTime(2024, 5, 6, 7, 8, 9)), result.Offset);
         }
 #pragma warning restore CS0618
     }

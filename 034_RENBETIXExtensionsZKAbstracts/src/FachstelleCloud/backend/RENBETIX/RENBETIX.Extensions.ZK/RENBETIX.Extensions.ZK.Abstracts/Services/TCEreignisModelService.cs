@@ -37,7 +37,7 @@ namespace RENBETIX.Extensions.ZK.Abstracts.Services
 
         private static DateTimeOffset CreateCustomZeitstempel(DateTimeOffset sourceDto)
         {
-            TimeSpan TIMEPlus = DateTimeOffset.Now.Offset;
+            TimeSpan TIMEPlus = TimeZoneInfo.Local.GetUtcOffset(sourceDto.DateTime);
             return new DateTimeOffset(sourceDto.Year, sourceDto.Month, sourceDto.Day, sourceDto.Hour, sourceDto.Minute,
                                       sourceDto.Second, sourceDto.Millisecond, TIMEPlus);
         }
