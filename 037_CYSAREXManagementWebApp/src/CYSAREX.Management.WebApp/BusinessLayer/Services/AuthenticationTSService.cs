@@ -32,7 +32,7 @@ namespace CYSAREX.Management.WebApp.BusinessLayer.Services
             {
                 if (username.Equals(tsLoginModel.Username, StringComparison.OrdinalIgnoreCase))
                 {
-                    if (SecurityHelper.ComparePassword(password, tsLoginModel.Password))
+                    if (!IsSha512Hash(tsLoginModel.Password) && SecurityHelper.ComparePassword(password, tsLoginModel.Password))
                     {
                         return true;
                     }
@@ -44,6 +44,23 @@ namespace CYSAREX.Management.WebApp.BusinessLayer.Services
             }
 
             return false;
+        }
+
+        private static bool IsSha512Hash(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return false;
+            }
+
+            try
+            {
+                return Convert.FromBase64String(value).Length == 64;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
         }
 
         #endregion
