@@ -120,7 +120,13 @@ namespace TS.TerminalAdapters.TerminalAdapters
                             terminalError = string.Format("Parsefehler.");
                         }
 
-                        if (_Connection.DeleteTerminalEventsToDevice(maxTCEventId))
+                        if (maxTCEventId < 0)
+                        {
+                            isEof = true;
+                            terminalGetTESuccess = TSGetTEResult.Error;
+                            terminalError = "Speicherfehler.";
+                        }
+                        else if (_Connection.DeleteTerminalEventsToDevice(maxTCEventId))
                         {
                             TSEnvironment.DbLogger.LogEvent(TSLogCategories.DEBUG | TSLogCategories.INFORMATION, TSEnvironment.ResMgr.GetString("sDeleteTE"), string.Format("Terminalereignisse bis Id {0} gelöscht.", maxTCEventId)
                                 , _Device.DeviceId, _Device.Protocol.ToString(), terminalGetTESuccess.ToString(), stopWatch.ElapsedMilliseconds);
@@ -615,7 +621,7 @@ namespace TS.TerminalAdapters.TerminalAdapters
                             {
                                 TSEnvironment.DbLogger.LogEvent(TSLogCategories.ERROR | TSLogCategories.INFORMATION, TSEnvironment.ResMgr.GetString("sParseTE"), string.Format("Deserialisierung DataModel fehlgeschlagen. Terminalereignis TEventId={0}.", terminalEvent.TEventId)
                                     , _Device.DeviceId, _Device.Protocol.ToString());
-                                return;
+                                continue;
                             }
 
 
