@@ -1075,9 +1075,9 @@ namespace TS.TerminalAdapters.Interfaces.Models
 
                 try
                 {
-                    if (DataHubSyncPresenceService
-                                .IdentityTokenFromTServicePrefix
-                                .StartsWith(dataHubDataModel.IdentityToken, StringComparison.OrdinalIgnoreCase))
+                    if (dataHubDataModel.IdentityToken != null
+                        && dataHubDataModel.IdentityToken
+                                .StartsWith(DataHubSyncPresenceService.IdentityTokenFromTServicePrefix, StringComparison.OrdinalIgnoreCase))
                     {
                         ignoredEvents++;
                         successfulProcessedEvents++;
