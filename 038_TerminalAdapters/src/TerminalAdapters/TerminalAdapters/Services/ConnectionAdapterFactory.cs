@@ -46,7 +46,7 @@ namespace TS.TerminalAdapters.Services
 			}
 
 			HttpConnectionAdapter adapter;
-			if (terminalModel.ConnectionType == TService.TSTerminalConnectionTypes.HTTPS)
+			if (terminalModel.ConnectionType.HasFlag(TService.TSTerminalConnectionTypes.HTTPS))
 			{
 				adapter = new HttpsConnectionAdapter();
 			}
