@@ -385,6 +385,7 @@ namespace ZK.Service.BusinessLayer.Services
                             RefIdBuchungaktion = temp.Eingang.REFID_BUCHUNGAKTION,
                             Beschreibung = temp.Eingang.BESCHREIBUNG
                         })
+                    .Distinct()
                     .ToArray();
                 return eingangModelsList;
             }
