@@ -67,6 +67,11 @@ namespace ZK.Service.BusinessLayer.Services
 
                 EreignisModel ereignisModel = _Mapper.Map<EreignisModel>(tabEreignis);
 
+                if (ereignisModel is null)
+                {
+                    return null;
+                }
+
                 if (ereignisModel.RefIdEingang != null)
                 {
                     EingangModel eingangModel = _EingangService.Get(ereignisModel.RefIdEingang.Value, apModel);
