@@ -273,6 +273,9 @@ namespace ZK.Service.BusinessLayer.Services
 
         private bool ExistsNummer(EinganggruppeModel einganggruppeModel, AuthPrincipalModel apModel, Guid? excludedId = null)
         {
+            if (!einganggruppeModel.Nummer.HasValue)
+                return false;
+
             if (null == apModel)
             {
                 _Log.Error("User nicht Authentifiziert");
