@@ -346,6 +346,10 @@ namespace ZK.Service.BusinessLayer.Services
                 catch (Exception ex)
                 {
                     _Log.Error("MandantService SondertageAddDefaultsFromVorlageMandant. InvalidData", ex);
+                    foreach (var entry in dbContext.ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Added).ToList())
+                    {
+                        entry.State = System.Data.Entity.EntityState.Detached;
+                    }
                     messages.Add($"Fehler Sondertag kopieren. InvalidData. {ex?.Message}");
                 }
             }
@@ -432,6 +436,10 @@ namespace ZK.Service.BusinessLayer.Services
                 catch (Exception ex)
                 {
                     _Log.Error("MandantService ZeitzoneAddDefaultsFromVorlageMandant. InvalidData", ex);
+                    foreach (var entry in dbContext.ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Added).ToList())
+                    {
+                        entry.State = System.Data.Entity.EntityState.Detached;
+                    }
                     messages.Add($"Fehler Zeitzone kopieren. InvalidData. {ex?.Message}");
                 }
             }
