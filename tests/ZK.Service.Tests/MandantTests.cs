@@ -89,13 +89,14 @@ namespace ZK.Service.Tests
             Assert.Equal("false", (await _Zk.Get("api/ZK/IsMandantActive?mandantToken=Sync.Mandant.2")).ToJsonString());
 
             var copy = new { MandantToken = "Sync.Mandant.1", NewMandantToken = "Kopie.Mandant", TokenOffset = "K", MandantName = "Kopie", MandantKurzname = "KOP", IsActive = true, PersonDisplayPattern = "{0}" };
-            await _Zk.Post("api/Mandant/Copy", copy);
+            await _Zk.Post("api/Mandant/Copy", copy, _Zk.ScriptMatJwt);
             Assert.Equal("true", (await _Zk.Get("api/ZK/IsMandantActive?mandantToken=Kopie.Mandant")).ToJsonString());
 
-            var deleted = await _Zk.Post("api/Mandant/DeleteByToken?mandantToken=Kopie.Mandant");
+            await _Zk.Refused(HttpStatusCode.Unauthorized, "api/Mandant/DeleteByToken?mandantToken=Kopie.Mandant");
+            var deleted = await _Zk.Post("api/Mandant/DeleteByToken?mandantToken=Kopie.Mandant", null, _Zk.ScriptMatJwt);
             Assert.True((bool)deleted["Success"]);
             Assert.Equal(Guid.Empty, (Guid)await _Zk.Post("api/Mandant/GetIdByToken?mandantToken=Kopie.Mandant"));
-            Assert.False((bool)(await _Zk.Post("api/Mandant/DeleteByToken?mandantToken=Kopie.Mandant"))["Success"]);
+            Assert.False((bool)(await _Zk.Post("api/Mandant/DeleteByToken?mandantToken=Kopie.Mandant", null, _Zk.ScriptMatJwt))["Success"]);
         }
     }
 }

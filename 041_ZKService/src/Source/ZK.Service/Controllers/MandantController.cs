@@ -29,6 +29,7 @@ namespace ZK.Service.Controllers
         }
 
         [HttpPost]
+        [AuthorizeIsScriptMATSystemAttribute]
         public ZKResponseDeleteMandant DeleteByToken(string mandantToken)
         {
             if (String.IsNullOrWhiteSpace(mandantToken)) throw new ArgumentNullException(nameof(mandantToken));
@@ -38,6 +39,7 @@ namespace ZK.Service.Controllers
         }
 
         [HttpPost]
+        [AuthorizeIsScriptMATSystemAttribute]
         public string[] Copy(ZKRequestCopyMandant zkRequestCopyMandant)
         {
             if (zkRequestCopyMandant == null) throw new ArgumentNullException(nameof(zkRequestCopyMandant));
