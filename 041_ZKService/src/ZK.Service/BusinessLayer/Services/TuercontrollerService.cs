@@ -844,6 +844,10 @@ namespace ZK.Service.BusinessLayer.Services
                                                                     .FirstOrDefault();
 
             RENBETIX.Extensions.BerechtigungsProfil.Abstracts.Models.BerechtigungprofilModel berechtigungsprofilModel = DeserializeJsonData(latestSendedDataModel);
+            if (berechtigungsprofilModel == null)
+            {
+                return false;
+            }
 
             var publicRsaKey = _RsaKeyVerwaltungService.GetPublicRsaKey(apModel);
 
