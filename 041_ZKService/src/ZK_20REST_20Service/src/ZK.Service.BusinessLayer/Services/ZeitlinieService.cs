@@ -211,6 +211,11 @@ namespace ZK.Service.BusinessLayer.Services
                     return null;
                 }
 
+                if (zeitlinieToSave.REFID_ZEITZONE != zeitlinieModel.RefIdZeitzone && IsZeitzoneUsedInPersonOfflineeinstellung(zeitlinieModel.RefIdZeitzone))
+                {
+                    CheckNumOfZeitlinienIfIsUsedInPerson(zeitlinieModel);
+                }
+
                 var von = DateTime.Parse(zeitlinieModel.Von);
                 var bis = DateTime.Parse(zeitlinieModel.Bis);
                 zeitlinieToSave.VON = von.FirstOfMinute().ToString("HH:mm:ss");
@@ -222,6 +227,7 @@ namespace ZK.Service.BusinessLayer.Services
                 model.UpdateLastChangeAndModifier(zeitlinieToSave);
                 model.SaveChanges();
             }
+            _GeraeteSyncService.SetOrAddIsSyncRequired(true, apModel);
             return Get(zeitlinieModel.Id, apModel);
         }
 
