@@ -52,7 +52,7 @@ namespace ZENVELIX.Client
                 throw new ArgumentNullException(nameof(zeiterfassungsgeraetId));
             }
 
-            return this._Client.GetAllForZeiterfassunsgeraet(zeiterfassungsgeraetId, from?.DateTime).ToArray();
+            return this._Client.GetAllForZeiterfassunsgeraet(zeiterfassungsgeraetId, from?.UtcDateTime).ToArray();
         }
 
         /// <summary>
