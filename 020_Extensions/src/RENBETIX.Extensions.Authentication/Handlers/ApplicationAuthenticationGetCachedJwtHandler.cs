@@ -71,7 +71,16 @@ namespace RENBETIX.Extensions.Authentication.Handlers
             }
             else
             {
-                _AppJwtToken = _GetJwtHandler.GetJwtToken(_AppJwtToken);
+                try
+                {
+                    _AppJwtToken = _GetJwtHandler.GetJwtToken(_AppJwtToken);
+                }
+                catch (Exception ex)
+                {
+                    _Logger.LogWarning(ex, "JWT refresh failed, authenticating with credentials.");
+                    _AppJwtToken = null;
+                    _AppJwtToken = _GetJwtHandler.GetJwtToken(_AppName, _AppKey);
+                }
             }
 
             if (string.IsNullOrWhiteSpace(_AppJwtToken))
