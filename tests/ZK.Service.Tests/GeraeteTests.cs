@@ -13,7 +13,7 @@ using static ZK.Service.Tests.ZkServiceFixture;
 
 namespace ZK.Service.Tests
 {
-    /// <summary>Door-controller device API, permission-profile export and push through DataHub, events and their import (issue 12)</summary>
+    /// <summary>Door-controller device API, permission-profile export and push through DataHub, events and their import</summary>
     [Collection(ZkServiceCollection.Name)]
     public class GeraeteTests
     {

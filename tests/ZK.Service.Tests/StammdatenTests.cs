@@ -8,7 +8,7 @@ using static ZK.Service.Tests.ZkServiceFixture;
 
 namespace ZK.Service.Tests
 {
-    /// <summary>Master-data, person and access-profile jobs (issue 11), each as a user of mandant InitialMandant</summary>
+    /// <summary>Master-data, person and access-profile jobs, each as a user of mandant InitialMandant</summary>
     [Collection(ZkServiceCollection.Name)]
     public class StammdatenTests
     {
