@@ -575,7 +575,7 @@ namespace DataHub.Service.BusinessLayer.Services
 
         private DataModel[] ToDataModels(IEnumerable<TabDataStore> dataStoreEntities)
         {
-            DataModel[] testData = dataStoreEntities.Select(de => new DataModel
+            DataModel[] dataModels = dataStoreEntities.Select(de => new DataModel
             {
                 Id = de.Id,
                 IdentityToken = de.Identitytoken,
@@ -587,7 +587,7 @@ namespace DataHub.Service.BusinessLayer.Services
                 DataTimeStamp = de.DataTimeStamp
             }).ToArray();
 
-            return testData;
+            return dataModels;
         }
     }
 }

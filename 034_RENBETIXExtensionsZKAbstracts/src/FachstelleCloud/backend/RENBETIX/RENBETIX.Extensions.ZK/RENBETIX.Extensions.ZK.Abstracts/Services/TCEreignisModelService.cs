@@ -16,11 +16,11 @@ namespace RENBETIX.Extensions.ZK.Abstracts.Services
 
             if (tcEreignisModel.EreignisZeitDTO == null)
             {
-                DateTime DTParse;
-                DateTime DateVall = DateTime.TryParseExact(tcEreignisModel.EreignisZeit, "yyyy-MM-ddTHH:mm:ss",
-                                CultureInfo.CurrentCulture, DateTimeStyles.AssumeLocal, out DTParse) ? DTParse : DateTime.ParseExact(tcEreignisModel.EreignisZeit, "yyyy-MM-ddTHH:mm:ssZ",
+                DateTime parsedZeit;
+                DateTime ereignisZeit = DateTime.TryParseExact(tcEreignisModel.EreignisZeit, "yyyy-MM-ddTHH:mm:ss",
+                                CultureInfo.CurrentCulture, DateTimeStyles.AssumeLocal, out parsedZeit) ? parsedZeit : DateTime.ParseExact(tcEreignisModel.EreignisZeit, "yyyy-MM-ddTHH:mm:ssZ",
                                                                 CultureInfo.CurrentCulture, DateTimeStyles.AssumeLocal);
-                result = new DateTimeOffset(DateVall);
+                result = new DateTimeOffset(ereignisZeit);
             }
             else
             {
@@ -37,9 +37,9 @@ namespace RENBETIX.Extensions.ZK.Abstracts.Services
 
         private static DateTimeOffset CreateCustomZeitstempel(DateTimeOffset sourceDto)
         {
-            TimeSpan TIMEPlus = TimeZoneInfo.Local.GetUtcOffset(sourceDto.DateTime);
+            TimeSpan localOffset = TimeZoneInfo.Local.GetUtcOffset(sourceDto.DateTime);
             return new DateTimeOffset(sourceDto.Year, sourceDto.Month, sourceDto.Day, sourceDto.Hour, sourceDto.Minute,
-                                      sourceDto.Second, sourceDto.Millisecond, TIMEPlus);
+                                      sourceDto.Second, sourceDto.Millisecond, localOffset);
         }
     }
 }
