@@ -346,10 +346,7 @@ namespace ZK.Service.BusinessLayer.Services
                 catch (Exception ex)
                 {
                     _Log.Error("MandantService SondertageAddDefaultsFromVorlageMandant. InvalidData", ex);
-                    foreach (var entry in dbContext.ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Added).ToList())
-                    {
-                        entry.State = System.Data.Entity.EntityState.Detached;
-                    }
+                    DetachAddedEntries(dbContext);
                     messages.Add($"Fehler Sondertag kopieren. InvalidData. {ex?.Message}");
                 }
             }
@@ -436,12 +433,17 @@ namespace ZK.Service.BusinessLayer.Services
                 catch (Exception ex)
                 {
                     _Log.Error("MandantService ZeitzoneAddDefaultsFromVorlageMandant. InvalidData", ex);
-                    foreach (var entry in dbContext.ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Added).ToList())
-                    {
-                        entry.State = System.Data.Entity.EntityState.Detached;
-                    }
+                    DetachAddedEntries(dbContext);
                     messages.Add($"Fehler Zeitzone kopieren. InvalidData. {ex?.Message}");
                 }
+            }
+        }
+
+        private static void DetachAddedEntries(ZKDBEntities dbContext)
+        {
+            foreach (var entry in dbContext.ChangeTracker.Entries().Where(e => e.State == System.Data.Entity.EntityState.Added).ToList())
+            {
+                entry.State = System.Data.Entity.EntityState.Detached;
             }
         }
     }
