@@ -89,10 +89,10 @@ namespace CYSAREX.Management.WebApp.Tests
         {
             await Login();
             var serial = NewSerial();
-            var deviceId = await CreateTerminal("CTITC2", "Werkstatt", serial, false);
+            await CreateTerminal("CTITC2", "Werkstatt", serial, false);
             Assert.Contains("<td>deaktiviert</td>", Row(await Page("/Terminal"), serial));
 
-            Assert.Contains("<td>aktiv</td>", Row(await Page($"/Terminal/Enable?deviceId={deviceId}"), serial));
+            Assert.Contains("<td>aktiv</td>", Row(await SubmitRowForm(serial, "Enable"), serial));
         }
 
         [DatabaseFact]
@@ -100,19 +100,23 @@ namespace CYSAREX.Management.WebApp.Tests
         {
             await Login();
             var serial = NewSerial();
-            var deviceId = await CreateTerminal("CTIKFS2", "Lager", serial, true);
+            await CreateTerminal("CTIKFS2", "Lager", serial, true);
 
-            Assert.Contains("<td>deaktiviert</td>", Row(await Page($"/Terminal/Disable?deviceId={deviceId}"), serial));
+            Assert.Contains("<td>deaktiviert</td>", Row(await SubmitRowForm(serial, "Disable"), serial));
         }
 
         [DatabaseFact]
-        public async Task Delete_RemovesTerminal()
+        public async Task Delete_RemovesTerminal_LinkOrPostWithoutTokenRefused()
         {
             await Login();
             var serial = NewSerial();
             var deviceId = await CreateTerminal("RENBETIXKaro", "Empfang", serial, true);
 
-            Assert.DoesNotContain(serial, await Page($"/Terminal/Delete?deviceId={deviceId}"));
+            Assert.Equal(HttpStatusCode.NotFound, (await _Http.GetAsync($"/Terminal/Delete?deviceId={deviceId}")).StatusCode);
+            Assert.Equal(HttpStatusCode.InternalServerError, (await Post($"/Terminal/Delete?deviceId={deviceId}")).StatusCode);
+            Assert.Contains(serial, await Page("/Terminal"));
+
+            Assert.DoesNotContain(serial, await SubmitRowForm(serial, "Delete"));
             Assert.DoesNotContain(serial, await Page("/Terminal"));
         }
 
@@ -143,6 +147,17 @@ namespace CYSAREX.Management.WebApp.Tests
             ("SerialNo", serial), ("TGroup", "1"), ("BookLockTimeOut", "5"), ("BookOkTimeOut", "5"), ("PinLen", "0"),
             ("AlleAusweiseBuchenEnabled", "false"), ("PauseFGEnabled", pause ? "true" : "false"), ("Enabled", "true")
         };
+
+        /// <summary>Submits the form of the terminal's row that posts to <paramref name="action"/>, with its anti-forgery token.</summary>
+        private async Task<string> SubmitRowForm(string serial, string action)
+        {
+            var form = Regex.Match(Row(await Page("/Terminal"), serial), $"<form action=\"(/Terminal/{action}[^\"]*)\"(?:(?!</form>).)*name=\"__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]*)\"", RegexOptions.Singleline);
+            Assert.True(form.Success, $"no {action} form for {serial}");
+            var response = await Post(form.Groups[1].Value, ("__RequestVerificationToken", form.Groups[2].Value));
+            var content = await response.Content.ReadAsStringAsync();
+            Assert.True(response.StatusCode == HttpStatusCode.OK, $"{action}: {(int)response.StatusCode}\n{content}");
+            return content;
+        }
 
         private static string Row(string page, string serial)
         {

@@ -157,6 +157,8 @@ namespace CYSAREX.Management.WebApp.Controllers
             }
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Delete(int deviceId)
         {
             try
@@ -184,6 +186,8 @@ namespace CYSAREX.Management.WebApp.Controllers
             }
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Enable(int deviceId)
         {
             try
@@ -203,6 +207,8 @@ namespace CYSAREX.Management.WebApp.Controllers
             }
         }
 
+        [HttpPost]
+        [ValidateAntiForgeryToken]
         public ActionResult Disable(int deviceId)
         {
             try
