@@ -3,9 +3,12 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.Json.Nodes;
+using System.Threading;
 using System.Threading.Tasks;
+using IdentityManagement.Service.NSwag;
 using Notification.Client;
 using RENBETIX.Extensions.DataHub.Abstracts;
+using RENBETIX.Extensions.Services;
 using Xunit;
 
 namespace DataHub.Service.Tests
@@ -205,6 +208,46 @@ namespace DataHub.Service.Tests
             finally
             {
                 await client.Stop();
+            }
+        }
+
+        [Fact]
+        public async Task ImportEvents_RunStartedAgainAfterCancel_ImportsOnNotificationThroughTheNewRun()
+        {
+            var type = NewToken("T");
+            var dataHub = new IdmServiceModel { ConnectionUrl = _Hub.Service.BaseUrl };
+            var importEventsService = new ImportEventsService();
+            var firstRunNotified = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            var secondRunNotified = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+
+            using (var firstRun = new CancellationTokenSource())
+            {
+                var firstCycle = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+                var run = importEventsService.RunImportEvents(firstRun.Token, () => new[] { dataHub },
+                    (s, maxEvents) => (maxEvents == null ? firstRunNotified : firstCycle).TrySetResult(true), type);
+                await firstCycle.Task.WaitAsync(TimeSpan.FromSeconds(15));
+                firstRun.Cancel();
+                await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
+            }
+
+            using (var secondRun = new CancellationTokenSource())
+            {
+                var secondCycle = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+                var run = importEventsService.RunImportEvents(secondRun.Token, () => new[] { dataHub },
+                    (s, maxEvents) => (maxEvents == null ? secondRunNotified : secondCycle).TrySetResult(true), type);
+                try
+                {
+                    await secondCycle.Task.WaitAsync(TimeSpan.FromSeconds(15));
+                    await _Hub.Post("api/DataHubV2/SendEvents", new { FromIdentityToken = "id1", EventType = type, MandantToken = "M1", EventData = new[] { new { Data = "a" } } }, authToken: Secret);
+
+                    await secondRunNotified.Task.WaitAsync(TimeSpan.FromSeconds(15));
+                    Assert.False(firstRunNotified.Task.IsCompleted);
+                }
+                finally
+                {
+                    secondRun.Cancel();
+                    await Assert.ThrowsAnyAsync<OperationCanceledException>(() => run);
+                }
             }
         }
 

@@ -80,11 +80,11 @@ namespace RENBETIX.Extensions.Services
                         }
                         await Task.Delay(excexutionInterval, ct).ConfigureAwait(false);
                     }
-                    await StopAllNotificationHubConnections()
-                        .ConfigureAwait(false);
                 }
                 finally
                 {
+                    await StopAllNotificationHubConnections()
+                        .ConfigureAwait(false);
                     _ImportEventsSemaphore.Dispose();
                 }
             });
