@@ -24,10 +24,10 @@ namespace DataHub.Database.Migrations.MsSqlServer.Migrations
                 columns: table => new
                 {
                     ID = table.Column<Guid>(type: "uniqueidentifier", nullable: false),
-                    SECTION = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
-                    KEY = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
-                    TIMESTAMP = table.Column<DateTime>(type: "datetime2", maxLength: 50, nullable: false),
-                    VALUE = table.Column<string>(type: "nvarchar(100)", maxLength: 100, nullable: false, defaultValue: "unknown")
+                    DB_SCHEMA_VERSION = table.Column<string>(type: "nvarchar(50)", maxLength: 50, nullable: false),
+                    S_COMMENT = table.Column<string>(type: "nvarchar(255)", maxLength: 255, nullable: true),
+                    S_LASTCHANGE = table.Column<DateTime>(type: "datetime2", maxLength: 50, nullable: false),
+                    S_LASTMODIFIER = table.Column<string>(type: "nvarchar(100)", maxLength: 100, nullable: false, defaultValue: "unknown")
                 },
                 constraints: table =>
                 {
