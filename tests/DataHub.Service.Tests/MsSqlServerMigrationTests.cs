@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using DataHub.Database.Migrations.MsSqlServer.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -20,7 +21,7 @@ namespace DataHub.Service.Tests
             Assert.Equal(created, restored);
         }
 
-        private static string[] Columns(System.Collections.Generic.IReadOnlyList<MigrationOperation> operations) => operations
+        private static string[] Columns(IReadOnlyList<MigrationOperation> operations) => operations
             .OfType<CreateTableOperation>().Single(t => t.Name == "TAB_System").Columns
             .Select(c => $"{c.Name} {c.ColumnType} {c.ClrType.Name} null={c.IsNullable} max={c.MaxLength} default={c.DefaultValue}")
             .ToArray();
